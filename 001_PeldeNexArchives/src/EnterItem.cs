@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using PeldeNex.Archives.Logic;
 
 namespace PeldeNex.Archives
 {

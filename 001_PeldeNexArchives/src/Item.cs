@@ -11,21 +11,13 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 
 
-using ExceptionLib;
 using AppLib;
 using CommonForm;
-using CommonCombo;
-using CommonEdit;
-using CommonList;
 using CommonLib;
 using CommonLib.Messages;
 using DataBaseLib;
-using DataBaseForm;
-using DataBaseQuery;
 using MiscCtrl;
 using ReportLib;
-using SharewareLib.Parametres;
-using Utils;
 using XmlLib;
 
 
@@ -59,7 +51,7 @@ namespace PeldeNex.Archives
 
 			// suppression des fichiers
 			Ged_Pdf.Delete(_Id, Item.Tag());
-			Ged_Images_.Delete(_Id, Item.Tag());
+			Ged_Images.Delete(_Id, Item.Tag());
 			Ged_Files.Delete(_Id, Item.Tag());
 
 			// Mise à jour du journal des événements
@@ -122,7 +114,7 @@ namespace PeldeNex.Archives
 			CommonLib.Messages.Wait _Wait = new Wait("Préparation du message ...", aParentForm);
 
 			// Preparation des fichiers à attacher
-			string _TmpDir = Directories.AddAntiSlashAtEndPath(Path.GetTempPath());
+			string _TmpDir = Directories.AddAntiSlashAtEndPath(System.IO.Path.GetTempPath());
 
 			// The image is rendered before the dialog opens because its path is passed to the
 			// dialog. Fich returns a name without an extension, so the extension is added here.
@@ -217,7 +209,7 @@ namespace PeldeNex.Archives
 				{
 					if (MessageBox.Show("Il n'est pas possible d'envoyer ce message car le serveur de messagerie pour courrier sortant (SMTP) n'est pas paramètré.\r\n\r\nSouhaitez vous effectuer le paramètrage du serveur SMTP maintenant ?", "Défaut de paramètrage", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
 					{
-						Dialog.EnterProperties.Show("smtp");
+						Dialog.EnterProperties.Show("internet_smtp");
 					}
 				}
 				else if (_Sent)

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data.SQLite;
 using System.Windows.Forms;
 
 using CommonLib;
@@ -140,7 +142,7 @@ namespace PeldeNex.Archives
 		private void ItemListCtrl_DoubleClick(object sender, EventArgs e)
 		{
 			// A double click returns the item only when the form is used for selection.
-			if (ListType == ListForm.Type.Selection) Btn_Ok_Click(sender, e);
+			if (SelectMode) Btn_Ok_Click(sender, e);
 		}
 
 		private void LoadSearchField()
@@ -293,9 +295,46 @@ namespace PeldeNex.Archives
 
 		#endregion Private events
 
+		/// <summary>
+		/// Writes the listed items' Item.Data.Export.Default fields into a tab-separated text file:
+		/// a line of column titles, then one line an item, as Item.Data.Import.Start reads it back.
+		/// </summary>
 		private void Btn_Export_Click(object sender, EventArgs e)
 		{
-			
+			SaveFileDialog _Dlg = new SaveFileDialog();
+			_Dlg.Title = "Exporter la liste";
+			_Dlg.Filter = "Fichier texte (*.txt)|*.txt|Tous les fichiers (*.*)|*.*";
+			_Dlg.FileName = "Archives.txt";
+			if (_Dlg.ShowDialog() == DialogResult.OK)
+			{
+				string _Select = "";
+				List<string> _Titles = new List<string>();
+				foreach (string _Name in Item.Data.Export.Default)
+				{
+					_Select += (_Select != "" ? ", " : "") + XmlLib.DataBaseModel.GetData(XmlDataBaseFieldsModel, "Name", "Sql", _Name);
+					_Titles.Add(XmlLib.DataBaseModel.GetData(XmlDataBaseFieldsModel, "Name", "Title", _Name));
+				}
+
+				List<string> _Lines = new List<string>();
+				_Lines.Add(String.Join("\t", _Titles.ToArray()));
+				SQLiteCommand _Cmd = new SQLiteCommand("SELECT " + _Select + " " + Sql.Expression.Item.FromString.ItemSearch() + " WHERE [ITEM].[Id]=@Id", DataBaseLib.DB.Connection.DBConnection);
+				_Cmd.Parameters.Add("@Id", System.Data.DbType.Int32);
+				foreach (int _Id in ItemListCtrl.IdList())
+				{
+					_Cmd.Parameters["@Id"].Value = _Id;
+					using (SQLiteDataReader _Reader = _Cmd.ExecuteReader())
+					{
+						_Reader.Read();
+						List<string> _Values = new List<string>();
+						// A tab or a line break inside a value would split the line: they become spaces.
+						for (int i = 0; i < _Reader.FieldCount; i++) _Values.Add(_Reader[i].ToString().Replace("\r\n", " ").Replace('\n', ' ').Replace('\r', ' ').Replace('\t', ' '));
+						_Lines.Add(String.Join("\t", _Values.ToArray()));
+					}
+				}
+				_Cmd.Dispose();
+				System.IO.File.WriteAllLines(_Dlg.FileName, _Lines.ToArray());
+			}
+			_Dlg.Dispose();
 		}
 	}
 }

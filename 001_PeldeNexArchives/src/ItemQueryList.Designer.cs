@@ -211,7 +211,7 @@ namespace PeldeNex.Archives
 			this.Btn_Export.TextTrimming = System.Drawing.StringTrimming.EllipsisCharacter;
 			this.ToolTip_Std.SetToolTip(this.Btn_Export, "Exporter");
 			this.Btn_Export.UnCheckedToolTip = "";
-			this.Btn_Export.Visible = false;
+			this.Btn_Export.Visible = true;
 			this.Btn_Export.Click += new System.EventHandler(this.Btn_Export_Click);
 			// 
 			// Btn_Restore

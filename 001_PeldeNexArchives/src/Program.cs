@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AppLib;
 using GfxLib;
-using DialogConfigForm;
 using SplashLib;
 using System.Diagnostics;
 

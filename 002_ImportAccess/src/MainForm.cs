@@ -48,8 +48,6 @@ namespace ImportAccess
 		/// </summary>
 		private StringsList ItemIdList = new StringsList();
 
-		private System.Data.OleDb.OleDbConnection AccessDB_Connection = new System.Data.OleDb.OleDbConnection();
-
 		private System.Data.SQLite.SQLiteConnection SqliteDB_Connection = new System.Data.SQLite.SQLiteConnection();
 
 		//OLD VERSION (ARCHIVES PERSO VER:2.84)
@@ -204,7 +202,6 @@ namespace ImportAccess
 				}
 
 				DataBaseLib.OLEDB.Connection.DBClose();
-				AccessDB_Connection.Dispose();
 			}
 
 			//
@@ -358,7 +355,6 @@ namespace ImportAccess
 			if (r!=DBNull.Value && r!=null) result=Convert.ToInt32(r);
 
 			DataBaseLib.OLEDB.Connection.DBClose();
-			AccessDB_Connection.Dispose();
 
 			return result;
 		}
@@ -434,7 +430,6 @@ namespace ImportAccess
 		private void CloseConnections()
 		{
 			DataBaseLib.OLEDB.Connection.DBClose();
-			AccessDB_Connection.Dispose();
 			DataBaseLib.DB.Connection.DBClose();
 			SqliteDB_Connection.Dispose();
 		}
@@ -612,7 +607,7 @@ namespace ImportAccess
 					// NodeFullPath is filled in a second pass, after every category of the profile
 					// has been posted and reread. This is because a node's path is built from
 					// other TREE_CATEGORY rows of the same file.
-					qd2.DataSet.Tables[0].Rows[i]["NodeFullPath"] = Tree.GetPathFromId(SqliteIdFile,"TREE_CATEGORY", Convert.ToInt32(qd2.DataSet.Tables[0].Rows[i]["Id"]));
+					qd2.DataSet.Tables[0].Rows[i]["NodeFullPath"] = DataBaseLib.Tree.GetPathFromId(SqliteIdFile,"TREE_CATEGORY", Convert.ToInt32(qd2.DataSet.Tables[0].Rows[i]["Id"]));
 				}
 				qd2.Post();
 			}
@@ -675,7 +670,7 @@ namespace ImportAccess
 					{
 						//Vérif si le doc est bien classé, c'est à dire l'arborescense existe
 						string s = qd1.GetField("Category").ToString().Replace("/","\\").Replace("  \\","\\").Replace(" \\","\\").Replace("\\ ","\\").Replace("\\  ","\\").Trim();
-						IdCategory = Tree.GetIdFromPath(SqliteIdFile, "TREE_CATEGORY", s);
+						IdCategory = DataBaseLib.Tree.GetIdFromPath(SqliteIdFile, "TREE_CATEGORY", s);
 					}
 
 

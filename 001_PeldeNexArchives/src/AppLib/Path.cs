@@ -7,7 +7,7 @@ namespace AppLib
 		/// </summary>
 		public static string DataModel()
 		{
-			return System.AppDomain.CurrentDomain.BaseDirectory + "Data\\DataModel\\";
+			return CommonLib.Directories.AddAntiSlashAtEndPath(System.AppDomain.CurrentDomain.BaseDirectory) + "Data\\DataModel\\";
 		}
 
 		/// <summary>
@@ -15,7 +15,7 @@ namespace AppLib
 		/// </summary>
 		public static string DataBaseSchema()
 		{
-			return System.AppDomain.CurrentDomain.BaseDirectory + "Data\\archives.sql";
+			return CommonLib.Directories.AddAntiSlashAtEndPath(System.AppDomain.CurrentDomain.BaseDirectory) + "Data\\archives.sql";
 		}
 	}
 }

@@ -565,28 +565,21 @@ namespace PeldeNex.Archives.Components
                 GedTabsCtrl.DataTag = Item.Tag();
                 EventJournalListCtrl.CreateDataSet();
 
-				// Any failure while preparing the queries or creating FILE ends up in the single
-				// database-error message, not in an exception.
+				// Any failure while preparing the queries ends up in the single database-error
+				// message, not in an exception.
 				try
 				{
 					QueryDataSet Q_Update = new QueryDataSet();
-					Q_Update.Sql.Lines.Add("SELECT [Id],[Add_Date],[Mod_Date],[Title],[Password],[Comment],[Img],[AutoOpen],[Misc01],[Misc02],[Misc03],[Misc04],[Misc05],[Misc06],[Misc07],[Misc08],[Misc09],[Misc10],[Misc11],[Misc12] FROM USERLOG");
+					Q_Update.Sql.Lines.Add("SELECT [Id],[Add_Date],[Mod_Date],[Title],[Password],[Comment],[Img],[AutoOpen],[Misc01],[Misc02],[Misc03],[Misc04],[Misc05],[Misc06],[Misc07],[Misc08],[Misc09],[Misc10],[Misc11],[Misc12] FROM USERFILE");
 					Q_Update.Open();
 					Q_Update.Close();
 					Q_Update.Dispose();
-					
-					SLib.DownTable.Create("FILE");
 					
 					Query_Enter.Sql.Lines.Add("SELECT [ITEM].[Id], [ITEM].[Id_File], [ITEM].[Id_Category], [ITEM].[Id_Location], [Code], [Designation], [Title], [Medium], [Origin], [Author], [Condition], [ReleaseDate], [ArchivingDate], [Keyword], [Description], [Comment], [ITEM].[Misc01], [ITEM].[Misc02], [ITEM].[Misc03], [ITEM].[Misc04], [ITEM].[Misc05], [ITEM].[Misc06], [ITEM].[Misc07], [ITEM].[Misc08], [ITEM].[Misc09], [ITEM].[Misc10], [ITEM].[Misc11], [ITEM].[Misc12], [ITEM].[Add_Date], [ITEM].[Mod_Date]");
 					Query_Enter.Sql.Lines.Add("FROM [ITEM]"); 		
 					// Id -1 is a placeholder. LoadData, SaveData and AddData replace this line
 					// with the real Id before opening.
 					Query_Enter.Sql.Lines.Add("WHERE [ITEM].[Id]=-1");
-					
-					if (Direct.IsEmpty(ImgFileName))
-					{
-						Query_Enter.Sql.Lines[0] = Query_Enter.Sql.Lines[0].Replace("m]","me");
-					}					
 				}
 				catch (Exception)
 				{

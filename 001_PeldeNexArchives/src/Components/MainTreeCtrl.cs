@@ -4,10 +4,9 @@ using System.ComponentModel;
 using System.Data.SQLite;
 using System.Windows.Forms;
 
-using PeldeNex.MiscCtrl;
-using PeldeNex.SharewareLib;
-using PeldeNex.CommonForm;
-using PeldeNex.GfxLib.Screen;
+using MiscCtrl;
+using SharewareLib;
+using CommonForm;
 
 namespace PeldeNex.Archives.Components
 {
@@ -92,7 +91,7 @@ namespace PeldeNex.Archives.Components
         public MainTreeCtrl()
         {
             InitializeComponent();
-            Scale.Factor.Controls.Set(Controls, components);
+            GfxLib.Screen.Scale.Factor.Controls.Set(Controls, components);
 
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.DoubleBuffer, true);
@@ -108,9 +107,9 @@ namespace PeldeNex.Archives.Components
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            TreeView.ItemHeight = Scale.Factor.ToInt(TreeView.ItemHeight);
-            TreeView.Indent = Scale.Factor.ToInt(TreeView.Indent);
-            ImgList_Icon.ImageSize = Scale.Factor.ToSize(ImgList_Icon.ImageSize);
+            TreeView.ItemHeight = GfxLib.Screen.Scale.Factor.ToInt(TreeView.ItemHeight);
+            TreeView.Indent = GfxLib.Screen.Scale.Factor.ToInt(TreeView.Indent);
+            ImgList_Icon.ImageSize = GfxLib.Screen.Scale.Factor.ToSize(ImgList_Icon.ImageSize);
         }
 
         protected override void OnResize(EventArgs e)
@@ -198,7 +197,7 @@ namespace PeldeNex.Archives.Components
             if (Key.IsShareware() && !Demo.CanAdd())
             {
                 Demo.NotCanAddMsg();
-                Dialog.Message();
+                SharewareLib.Dialog.Message();
             }
             else
             {

@@ -653,7 +653,7 @@ namespace MiscCtrl
         {
             // The selection is clamped to the ends rather than wrapping. When scrolling, the view
             // follows so that the new selection stays within the visible range.
-            if (this.Items.Count >= 0)
+            if (this.Items.Count > 0)
             {
                 if (SelectedIndex + _Value < 0)
                     MoveToFirstIndex();
@@ -666,8 +666,8 @@ namespace MiscCtrl
                     {
                         if (SelectedIndex < FirstIndexVisible)
                             FirstIndexVisible = SelectedIndex;
-                        else if (SelectedIndex > FirstIndexVisible + GetTotalyVisibleLinesCount())
-                            FirstIndexVisible = SelectedIndex - GetTotalyVisibleLinesCount();
+                        else if (SelectedIndex >= FirstIndexVisible + GetTotalyVisibleLinesCount())
+                            FirstIndexVisible = SelectedIndex - GetTotalyVisibleLinesCount() + 1;
                     }
                 }
             }
@@ -682,7 +682,7 @@ namespace MiscCtrl
         /// </summary>
         private int MoveToFirstIndex()
         {
-            if (this.Items.Count >= 0)
+            if (this.Items.Count > 0)
                 this.SelectedIndex = 0;
             else
                 this.SelectedIndex = -1;
@@ -697,7 +697,7 @@ namespace MiscCtrl
         /// </summary>
         private int MoveToLastIndex()
         {
-            if (this.Items.Count >= 0)
+            if (this.Items.Count > 0)
                 this.SelectedIndex = this.Items.Count - 1;
             else
                 this.SelectedIndex = -1;
@@ -793,15 +793,23 @@ namespace MiscCtrl
         public void Add(int _Id, string _Text, string _Tag)
         {
             this.Items.Add(_Id, _Text, _Tag);
+            this.Invalidate();
         }
 
         public void Clear()
         {
             this.Items.Clear();
+            this.Invalidate();
         }
 
         public void Delete(int _Id)
         {
+            int _Index = GetIndexFromId(_Id);
+            if (_Index == -1) return;
+            this.Items.RemoveAt(_Index);
+            if (_Index < SelectedIndex) SelectedIndex = SelectedIndex - 1;
+            else if (_Index == SelectedIndex) SelectedIndex = Math.Min(SelectedIndex, this.Items.Count - 1);
+            else this.Invalidate();
         }
         #endregion
 

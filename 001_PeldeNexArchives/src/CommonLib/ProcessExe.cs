@@ -1,0 +1,17 @@
+using System;
+using System.Diagnostics;
+
+namespace CommonLib
+{
+	public class ProcessExe
+	{
+		/// <summary>
+		/// Opens the address in the user's web browser (through xdg-open under Linux, where Mono does not open addresses).
+		/// </summary>
+		public static void Web(string _Url)
+		{//{{{
+			if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + _Url + "\"");
+			else Process.Start(_Url);
+		}//}}}
+	}
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Drawing;
+using System.Drawing.Text;
+using System.Windows.Forms;
+
+namespace MiscCtrl
+{
+	/// <summary>
+	/// Bouton image: une image par état (repos, survol, appui, coché), chacune avec sa position, sa taille,
+	/// son opacité, son gris et son ombre; une seconde image, un texte (avec pastille) et le clignotement.
+	/// </summary>
+	public class ImageBtn : Control
+	{
+		private bool IsOver = false;
+		private bool IsPressed = false;
+		private bool BlinkOn = true;
+		private Timer ImageBlinkTimer = new Timer();
+		private Timer SecondImageBlinkTimer = new Timer();
+		private Timer TextBlinkTimer = new Timer();
+		private bool SecondBlinkOn = true;
+		private bool TextBlinkOn = true;
+		private ToolTip ToolTipCtrl = new ToolTip();
+		private Image _Image = null;
+		private bool _Checked = false;
+
+		public ImageBtn()
+		{
+			ImageBlinkTimer.Interval = SecondImageBlinkTimer.Interval = TextBlinkTimer.Interval = 700;
+			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
+				| ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+			ImageBlinkTimer.Tick += delegate { BlinkOn = !BlinkOn; Invalidate(); };
+			SecondImageBlinkTimer.Tick += delegate { SecondBlinkOn = !SecondBlinkOn; Invalidate(); };
+			TextBlinkTimer.Tick += delegate { TextBlinkOn = !TextBlinkOn; Invalidate(); };
+		}
+
+		#region Properties
+		public Image Image { get { return _Image; } set { _Image = value; Invalidate(); } }
+		public Point ImageLocation { get; set; } = new Point(0, 0);
+		public Size ImageSize { get; set; } = new Size(-1, -1);
+		public int ImageAlpha { get; set; } = 0;
+		public bool ImageGrey { get; set; } = false;
+		public int ImageGreyAlpha { get; set; } = -80;
+		public int ImageShadowAlpha { get; set; } = -150;
+		public int ImageShadowWidth { get; set; } = 0;
+		public int DisableImageAlpha { get; set; } = -100;
+		public bool StretchImage { get; set; } = false;
+
+		public Image OverImage { get; set; } = null;
+		public Point OverImageLocation { get; set; } = new Point(0, 0);
+		public Size OverImageSize { get; set; } = new Size(-1, -1);
+		public int OverImageAlpha { get; set; } = 0;
+		public bool OverImageGrey { get; set; } = false;
+		public int OverImageGreyAlpha { get; set; } = -80;
+		public int OverImageShadowAlpha { get; set; } = -150;
+		public int OverImageShadowWidth { get; set; } = 0;
+
+		public Image PressImage { get; set; } = null;
+		public Point PressImageLocation { get; set; } = new Point(0, 0);
+		public Size PressImageSize { get; set; } = new Size(-1, -1);
+		public int PressImageAlpha { get; set; } = 0;
+		public bool PressImageGrey { get; set; } = false;
+		public int PressImageGreyAlpha { get; set; } = -80;
+		public int PressImageShadowAlpha { get; set; } = -150;
+		public int PressImageShadowWidth { get; set; } = 0;
+
+		public Image CheckedImage { get; set; } = null;
+		public string CheckedToolTip { get; set; } = "";
+		public string UnCheckedToolTip { get; set; } = "";
+
+		/// <summary>
+		/// Image montrée à la place de Image pendant la phase "éteinte" du clignotement (rien si null).
+		/// </summary>
+		public Image BlinkImage { get; set; } = null;
+		public int ImageBlinkInterval { get { return ImageBlinkTimer.Interval; } set { ImageBlinkTimer.Interval = value; } }
+
+		public Image SecondImage { get; set; } = null;
+		public Rectangle SecondImageRect { get; set; } = new Rectangle(0, 0, 16, 16);
+		public bool SecondImageVisible { get; set; } = true;
+		public int SecondImageBlinkInterval { get { return SecondImageBlinkTimer.Interval; } set { SecondImageBlinkTimer.Interval = value; } }
+
+		public Rectangle TextRect { get; set; } = new Rectangle(0, 0, 10, 10);
+		public Font TextFont { get; set; } = new Font("Arial", 8F, FontStyle.Bold);
+		public Color TextColor { get; set; } = Color.Black;
+		public ContentAlignment TextAlignment { get; set; } = ContentAlignment.MiddleLeft;
+		public TextRenderingHint TextRendering { get; set; } = TextRenderingHint.ClearTypeGridFit;
+		public Color TextShadowColor { get; set; } = Color.FromArgb(40, 0, 0, 0);
+		public int TextShadowDepth { get; set; } = 1;
+		public StringTrimming TextTrimming { get; set; } = StringTrimming.EllipsisCharacter;
+		/// <summary>
+		/// Pastille (ellipse TextShapeColor, avec ombre) sous le texte.
+		/// </summary>
+		public bool TextShape { get; set; } = false;
+		public Color TextShapeColor { get; set; } = Color.Red;
+		public Color TextShapeShadowColor { get; set; } = Color.FromArgb(40, 0, 0, 0);
+		public int TextShapeShadowDepth { get; set; } = 1;
+		public int TextBlinkInterval { get { return TextBlinkTimer.Interval; } set { TextBlinkTimer.Interval = value; } }
+
+		/// <summary>
+		/// Gardé pour le concepteur: le survol se termine à la sortie de la souris.
+		/// </summary>
+		public bool EnabledLeaveTimer { get; set; } = false;
+
+		public bool Checked
+		{
+			get { return _Checked; }
+			set { _Checked = value; Invalidate(); }
+		}
+
+		public bool ImageBlink
+		{
+			get { return ImageBlinkTimer.Enabled; }
+			set { BlinkOn = true; ImageBlinkTimer.Enabled = value; Invalidate(); }
+		}
+
+		public bool SecondImageBlink
+		{
+			get { return SecondImageBlinkTimer.Enabled; }
+			set { SecondBlinkOn = true; SecondImageBlinkTimer.Enabled = value; Invalidate(); }
+		}
+
+		public bool TextBlink
+		{
+			get { return TextBlinkTimer.Enabled; }
+			set { TextBlinkOn = true; TextBlinkTimer.Enabled = value; Invalidate(); }
+		}
+		#endregion
+
+		#region Mouse
+		protected override void OnMouseEnter(EventArgs e)
+		{
+			base.OnMouseEnter(e);
+			IsOver = true;
+			string _Tip = Checked ? CheckedToolTip : UnCheckedToolTip;
+			if (!string.IsNullOrEmpty(_Tip)) ToolTipCtrl.SetToolTip(this, _Tip);
+			Invalidate();
+		}
+
+		protected override void OnMouseLeave(EventArgs e)
+		{
+			base.OnMouseLeave(e);
+			IsOver = false;
+			IsPressed = false;
+			Invalidate();
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			if (e.Button == MouseButtons.Left) { IsPressed = true; Invalidate(); }
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			base.OnMouseUp(e);
+			IsPressed = false;
+			Invalidate();
+		}
+
+		protected override void OnEnabledChanged(EventArgs e)
+		{
+			base.OnEnabledChanged(e);
+			Invalidate();
+		}
+		#endregion
+
+		#region Paint
+		private Rectangle ImageRect(Image aImage, Point aLocation, Size aSize)
+		{
+			if (StretchImage) return new Rectangle(0, 0, Width, Height);
+			Size _Size = (aSize.Width > 0 && aSize.Height > 0) ? aSize : aImage.Size;
+			return new Rectangle(aLocation, _Size);
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			Graphics g = e.Graphics;
+
+			Image _Base = (Checked && CheckedImage != null) ? CheckedImage : Image;
+			if (ImageBlink && !BlinkOn) _Base = BlinkImage;
+
+			if (_Base != null)
+			{
+				if (!Enabled)
+					GfxLib.Draw.Image(g, _Base, ImageRect(_Base, ImageLocation, ImageSize), DisableImageAlpha, true, 0, 0);
+				else if (IsPressed)
+				{
+					Image _Image = PressImage ?? _Base;
+					GfxLib.Draw.Image(g, _Image, ImageRect(_Image, PressImageLocation, PressImageSize), PressImageGrey ? PressImageGreyAlpha : PressImageAlpha, PressImageGrey, PressImageShadowWidth, PressImageShadowAlpha);
+				}
+				else if (IsOver)
+				{
+					Image _Image = OverImage ?? _Base;
+					GfxLib.Draw.Image(g, _Image, ImageRect(_Image, OverImageLocation, OverImageSize), OverImageGrey ? OverImageGreyAlpha : OverImageAlpha, OverImageGrey, OverImageShadowWidth, OverImageShadowAlpha);
+				}
+				else
+					GfxLib.Draw.Image(g, _Base, ImageRect(_Base, ImageLocation, ImageSize), ImageGrey ? ImageGreyAlpha : ImageAlpha, ImageGrey, ImageShadowWidth, ImageShadowAlpha);
+			}
+
+			if (SecondImage != null && SecondImageVisible && !(SecondImageBlink && !SecondBlinkOn))
+				g.DrawImage(SecondImage, SecondImageRect);
+
+			if (!string.IsNullOrEmpty(Text) && !(TextBlink && !TextBlinkOn))
+			{
+				if (TextShape)
+				{
+					g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+					Rectangle _Shape = TextRect;
+					_Shape.Offset(TextShapeShadowDepth, TextShapeShadowDepth);
+					using (SolidBrush _Brush = new SolidBrush(TextShapeShadowColor)) g.FillEllipse(_Brush, _Shape);
+					using (SolidBrush _Brush = new SolidBrush(TextShapeColor)) g.FillEllipse(_Brush, TextRect);
+				}
+				GfxLib.Draw.TextRectWithShadow(g, Text, TextFont, Enabled ? TextColor : SystemColors.GrayText, TextShadowColor, TextShadowDepth,
+					TextRect, TextAlignment, TextRendering, TextTrimming);
+			}
+		}
+		#endregion
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				ImageBlinkTimer.Dispose();
+				SecondImageBlinkTimer.Dispose();
+				TextBlinkTimer.Dispose();
+				ToolTipCtrl.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

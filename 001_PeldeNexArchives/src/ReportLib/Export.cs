@@ -1,0 +1,13 @@
+namespace ReportLib
+{
+	public class Export
+	{
+		public enum Format
+		{
+			None,
+			Pdf,
+			Image,
+			Excel
+		}
+	}
+}
