@@ -122,6 +122,7 @@ namespace PeldeNex.Archives
 
 			MainTreeCtrl.CreateTree();
 			EnterItemCtrl.DataInitialization();
+			EnterItemCtrl.LoadData();
 			base.OnLoad(e);
 		}//}}}
 

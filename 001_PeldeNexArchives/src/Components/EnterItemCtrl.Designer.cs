@@ -1649,6 +1649,7 @@ namespace PeldeNex.Archives.Components
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.Controls.Add(this.TabsPanelsCtrl);
+			this.ContextMenuStrip = this.ContextMenu;
 			this.Name = "EnterItemCtrl";
 			this.Size = new System.Drawing.Size(685, 624);
 			this.ContextMenu.ResumeLayout(false);

@@ -404,7 +404,7 @@ namespace PeldeNex.Archives.Components
 				string _Title = XmlLib.DataBaseModel.GetData(XmlDataBaseFieldsModel ?? "<Fields/>", "Name", "Title", "Item" + _Col.Name);
 				if (_Title != string.Empty) _Col.HeaderText = _Title;
 				_Col.SortMode = EnableSortColumns ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
-				if (_Col.Name == AdjustedColumnSize) _Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+				if (_Col.Name == AdjustedColumnSize) { _Col.MinimumWidth = 250; _Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; }
 			}
 		}
 
