@@ -106,6 +106,35 @@ namespace Tests
 			Assert.Equal(_B, DB.Command.GetPriorId("[ITEM]", _Where, "[Code]", _A));
 		}
 
+		private static T Field<T>(object _Ctrl, string _Name)
+		{
+			return (T)_Ctrl.GetType().GetField(_Name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(_Ctrl);
+		}
+
+		[Fact]
+		public void ItemPostedInTheEditorShowsInTheTreeAndDuplicates()
+		{
+			int _Id_Category = Convert.ToInt32(new EnterTree("TREE_CATEGORY").AddNode(null, "Papiers").Name);
+			fMain _Main = new fMain();
+			_Main.Show();
+			PeldeNex.Archives.Components.EnterItemCtrl _Editor = Field<PeldeNex.Archives.Components.EnterItemCtrl>(_Main, "EnterItemCtrl");
+			Field<Button>(_Main, "Btn_Add").PerformClick();
+			Field<Control>(_Editor, "Cb_Designation").Text = "Facture EDF";
+			Field<MiscCtrl.SelectCategoryCtrl>(_Editor, "SelectCategoryCtrl").Id = _Id_Category;
+			_Editor.SaveData();
+
+			Assert.Equal("Facture EDF", DB.Direct.GetField("ITEM", "Designation", _Editor.Id));
+			Assert.Equal((long)_Id_Category, DB.Direct.GetField("ITEM", "Id_Category", _Editor.Id));
+			TreeView _Tree = Field<TreeView>(Field<Control>(_Main, "MainTreeCtrl"), "TreeView");
+			_Tree.SelectedNode = _Tree.Nodes[1];
+			Assert.Equal("DOC1 - Facture EDF", _Tree.Nodes[1].Nodes[0].Nodes[0].Text.Substring(0, 18));
+
+			TestEnv.Answer(DialogResult.Yes);
+			int[] _Copies = Item.Data.Duplicate.Start(_Editor.Id, Item.Data.Duplicate.XmlItemModel, 2, true);
+			Assert.Equal(new object[] { "DOC2", "DOC3" }, Array.ConvertAll(_Copies, i => DB.Direct.GetField("ITEM", "Code", i)));
+			_Main.Dispose();
+		}
+
 		[Fact]
 		public void DeletingACategoryMovesItsItemsAway()
 		{
