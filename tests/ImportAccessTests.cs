@@ -15,7 +15,13 @@ namespace Tests
 	/// </summary>
 	public class ImportAccessTests
 	{
-		private static readonly string Source = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/VelviRel Software Development/Archives Perso/Data/";
+		private static readonly string Source;
+
+		static ImportAccessTests()
+		{
+			using (ImportAccess.MainForm _Form = new ImportAccess.MainForm())
+				Source = (Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Field<string>(_Form, "OldVersionDataBaseSubDir")).Replace('\\', '/') + "/";
+		}
 
 		private const string OldTables =
 			"CREATE TABLE PROFILES (Id INTEGER PRIMARY KEY, LoginName TEXT, LoginPassword TEXT);" +

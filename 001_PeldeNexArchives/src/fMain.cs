@@ -82,8 +82,8 @@ namespace PeldeNex.Archives
 
 		#region OpenDataBase
 		/// <summary>
-		/// Opens archives.db of the data folder, created from the shipped schema when missing, and opens its first
-		/// file (USERFILE row), made when there is none.
+		/// Opens archives.db of the data folder, created from the shipped schema when missing, and opens its last
+		/// file (USERFILE row: the newest, as the import of an old database adds them), made when there is none.
 		/// </summary>
 		public static void OpenDataBase()
 		{//{{{
@@ -97,7 +97,7 @@ namespace PeldeNex.Archives
 			DataBaseLib.DB.Connection.DBOpen();
 			if (_New) DataBaseLib.DB.Command.ExecuteNonQuery(File.ReadAllText(AppLib.Path.DataBaseSchema()));
 
-			AppLib.AppData.Id_File = DataBaseLib.DB.Command.GetFirstId("[USERFILE]", "", "");
+			AppLib.AppData.Id_File = DataBaseLib.DB.Command.GetLastId("[USERFILE]", "", "");
 			if (AppLib.AppData.Id_File == -1)
 			{
 				AppLib.AppData.Id_File = DataBaseLib.DB.Tools.AddNewEmptyRecord("USERFILE");

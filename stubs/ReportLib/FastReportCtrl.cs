@@ -33,7 +33,13 @@ namespace ReportLib
 			_Text.Font = new Font(FontFamily.GenericMonospace, 9F);
 			_Text.Dock = DockStyle.Fill;
 			_Text.Text = ReportText(aReportHandle, aConfig);
+			Button _Close = new Button();
+			_Close.Text = "Fermer";
+			_Close.Dock = DockStyle.Bottom;
+			_Close.DialogResult = DialogResult.Cancel;
+			_Preview.CancelButton = _Close;
 			_Preview.Controls.Add(_Text);
+			_Preview.Controls.Add(_Close);
 			_Preview.ShowDialog();
 			_Preview.Dispose();
 		}
