@@ -607,7 +607,7 @@ namespace ImportAccess
 					// NodeFullPath is filled in a second pass, after every category of the profile
 					// has been posted and reread. This is because a node's path is built from
 					// other TREE_CATEGORY rows of the same file.
-					qd2.DataSet.Tables[0].Rows[i]["NodeFullPath"] = DataBaseLib.Tree.GetPathFromId(SqliteIdFile,"TREE_CATEGORY", Convert.ToInt32(qd2.DataSet.Tables[0].Rows[i]["Id"]));
+					qd2.DataSet.Tables[0].Rows[i]["NodeFullPath"] = Tree.GetPathFromId(SqliteIdFile,"TREE_CATEGORY", Convert.ToInt32(qd2.DataSet.Tables[0].Rows[i]["Id"]));
 				}
 				qd2.Post();
 			}
@@ -670,7 +670,7 @@ namespace ImportAccess
 					{
 						//Vérif si le doc est bien classé, c'est à dire l'arborescense existe
 						string s = qd1.GetField("Category").ToString().Replace("/","\\").Replace("  \\","\\").Replace(" \\","\\").Replace("\\ ","\\").Replace("\\  ","\\").Trim();
-						IdCategory = DataBaseLib.Tree.GetIdFromPath(SqliteIdFile, "TREE_CATEGORY", s);
+						IdCategory = Tree.GetIdFromPath(SqliteIdFile, "TREE_CATEGORY", s);
 					}
 
 

@@ -60,7 +60,7 @@ namespace GfxLib
 			Size _TextSize = Size.Empty;
 			if (!string.IsNullOrEmpty(aText))
 			{
-				SizeF _Measure = aGraphics.MeasureString(aText, aFont);
+				SizeF _Measure = aGraphics.MeasureString(aText, aFont, Math.Max(1, aBound.Width - aShadowDepth));
 				_TextSize = new Size((int)Math.Ceiling(_Measure.Width) + aShadowDepth, (int)Math.Ceiling(_Measure.Height) + aShadowDepth);
 			}
 			int _Spacing = (_ImageSize.IsEmpty || _TextSize.IsEmpty) ? 0 : aSpacing;
