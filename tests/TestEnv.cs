@@ -12,8 +12,12 @@ namespace Tests
 	/// </summary>
 	public static class TestEnv
 	{
+		private static Timer Pending;
+
 		public static void NewDataFolder()
 		{
+			// An answer that no window took in the test before must not answer this test's windows.
+			if (Pending != null) Pending.Dispose();
 			DataBaseLib.DB.Connection.DBClose();
 			System.Data.SQLite.SQLiteConnection.ClearAllPools();
 			if (Directory.Exists(DataBaseLib.Location.DataPath())) Directory.Delete(DataBaseLib.Location.DataPath(), true);
@@ -26,7 +30,7 @@ namespace Tests
 		/// </summary>
 		public static void Answer(DialogResult _Result, Action<Form> _Before = null)
 		{
-			Timer _Timer = new Timer();
+			Timer _Timer = Pending = new Timer();
 			_Timer.Interval = 100;
 			_Timer.Tick += delegate
 			{

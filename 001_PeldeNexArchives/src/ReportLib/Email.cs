@@ -164,7 +164,9 @@ namespace ReportLib
 			bool _Sent = false;
 			try
 			{
+				// The attachments keep their files open until they are disposed.
 				using (MailMessage _Mail = new MailMessage())
+				using (_Mail.Attachments)
 				{
 					_Mail.From = new MailAddress(aFrom);
 					_Mail.To.Add(aOriginator);
