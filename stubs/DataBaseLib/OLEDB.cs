@@ -3,7 +3,6 @@
 // (PROFILES, TREE, DOCUMENT, DOCUMENTIMG, DOCUMENTFILE, EVENT, COMBOITEMS, CUSTOMLAB, OBJECT_VAL_STR).
 // Only the members that 002_ImportAccess calls.
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
@@ -69,60 +68,13 @@ namespace DataBaseLib
 		}
 
 		/// <summary>
-		/// The rows of a query, read only, with a current row.
+		/// The rows of a query on the old database, with a current row.
 		/// </summary>
-		public class QueryDataSet : IDisposable
+		public class QueryDataSet : DB.QueryDataSet
 		{
-			public class SqlText
+			protected override SQLiteConnection QueryConnection
 			{
-				public List<string> Lines = new List<string>();
-			}
-
-			public SqlText Sql = new SqlText();
-			private DataTable Table = new DataTable();
-			private int Index = 0;
-
-			public void Open()
-			{//{{{
-				Table = new DataTable();
-				using (SQLiteDataAdapter _Adapter = new SQLiteDataAdapter(string.Join("\n", Sql.Lines.ToArray()), Connection.DBConnection))
-					_Adapter.Fill(Table);
-				Index = 0;
-			}//}}}
-
-			public void Close()
-			{
-				Table.Clear();
-			}
-
-			public object GetField(string _Name)
-			{
-				return Table.Rows[Index][_Name];
-			}
-
-			public bool IsEmpty()
-			{
-				return Table.Rows.Count == 0;
-			}
-
-			public int RecordCount()
-			{
-				return Table.Rows.Count;
-			}
-
-			public void Next()
-			{
-				Index++;
-			}
-
-			public bool Eof
-			{
-				get { return Index >= Table.Rows.Count; }
-			}
-
-			public void Dispose()
-			{
-				Table.Dispose();
+				get { return Connection.DBConnection; }
 			}
 		}
 	}

@@ -34,6 +34,14 @@ namespace DataBaseLib
 				Sql.Lines.Add(_Sql);
 			}
 
+			/// <summary>
+			/// The connection the query runs on.
+			/// </summary>
+			protected virtual SQLiteConnection QueryConnection
+			{
+				get { return Connection.DBConnection; }
+			}
+
 			private DataTable Table
 			{
 				get { return DataSet.Tables[0]; }
@@ -42,7 +50,7 @@ namespace DataBaseLib
 			public void Open()
 			{//{{{
 				Close();
-				Adapter = new SQLiteDataAdapter(string.Join("\n", Sql.Lines.ToArray()), Connection.DBConnection);
+				Adapter = new SQLiteDataAdapter(string.Join("\n", Sql.Lines.ToArray()), QueryConnection);
 				new SQLiteCommandBuilder(Adapter);
 				Adapter.Fill(DataSet);
 				Index = 0;
