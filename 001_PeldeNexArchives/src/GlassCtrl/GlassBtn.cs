@@ -10,7 +10,7 @@ namespace GlassCtrl
 	/// Bouton "verre": fond en deux dégradés (haut / bas) sur coins arrondis, bordure, lueur au survol,
 	/// image et texte (plus un sous-texte). Clic comme un bouton.
 	/// </summary>
-	public class GlassBtn : Control
+	public class GlassBtn : MiscCtrl.BaseBtn
 	{
 		public enum Appearances
 		{
@@ -18,23 +18,12 @@ namespace GlassCtrl
 			WebFlat
 		}
 
-		private bool IsOver = false;
-		private bool IsPressed = false;
-		private bool BlinkOn = true;
-		private Timer BlinkTimer = new Timer();
-		private ToolTip ToolTipCtrl = new ToolTip();
-
-		private Image _Image = null;
 		private bool _ImageBlink = false;
 		private bool _TextBlink = false;
-		private bool _Checked = true;
 
 		public GlassBtn()
 		{
-			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
-				| ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
-			BlinkTimer.Interval = 700;
-			BlinkTimer.Tick += new EventHandler(BlinkTimer_Tick);
+			Checked = true;
 		}
 
 		#region Properties
@@ -61,8 +50,6 @@ namespace GlassCtrl
 		public Color GlowColor { get; set; } = Color.AliceBlue;
 		public Image DisableImage { get; set; } = null;
 		public Image UnChekedImage { get; set; } = null;
-		public string CheckedToolTip { get; set; } = "";
-		public string UnCheckedToolTip { get; set; } = "";
 		public int Image2TextSpacing { get; set; } = 2;
 		public int ImageBlinkInterval { get; set; } = 700;
 		public int TextBlinkInterval { get; set; } = 700;
@@ -79,18 +66,6 @@ namespace GlassCtrl
 		public SmoothingMode SmoothingMode { get; set; } = SmoothingMode.AntiAlias;
 		public CompositingQuality CompositingQuality { get; set; } = CompositingQuality.HighQuality;
 
-		public Image Image
-		{
-			get { return _Image; }
-			set { _Image = value; Invalidate(); }
-		}
-
-		public bool Checked
-		{
-			get { return _Checked; }
-			set { _Checked = value; Invalidate(); }
-		}
-
 		public bool ImageBlink
 		{
 			get { return _ImageBlink; }
@@ -104,65 +79,11 @@ namespace GlassCtrl
 		}
 		#endregion
 
-		#region Blink
 		private void SetBlinkTimer()
 		{
-			BlinkOn = true;
 			BlinkTimer.Interval = ImageBlink ? ImageBlinkInterval : TextBlinkInterval;
-			BlinkTimer.Enabled = ImageBlink || TextBlink;
-			Invalidate();
+			SetBlink(ImageBlink || TextBlink);
 		}
-
-		private void BlinkTimer_Tick(object sender, EventArgs e)
-		{
-			BlinkOn = !BlinkOn;
-			Invalidate();
-		}
-		#endregion
-
-		#region Mouse
-		protected override void OnMouseEnter(EventArgs e)
-		{
-			base.OnMouseEnter(e);
-			IsOver = true;
-			string _Tip = Checked ? CheckedToolTip : UnCheckedToolTip;
-			if (!string.IsNullOrEmpty(_Tip)) ToolTipCtrl.SetToolTip(this, _Tip);
-			Invalidate();
-		}
-
-		protected override void OnMouseLeave(EventArgs e)
-		{
-			base.OnMouseLeave(e);
-			IsOver = false;
-			IsPressed = false;
-			Invalidate();
-		}
-
-		protected override void OnMouseDown(MouseEventArgs e)
-		{
-			base.OnMouseDown(e);
-			if (e.Button == MouseButtons.Left) { IsPressed = true; Invalidate(); }
-		}
-
-		protected override void OnMouseUp(MouseEventArgs e)
-		{
-			base.OnMouseUp(e);
-			IsPressed = false;
-			Invalidate();
-		}
-
-		protected override void OnEnabledChanged(EventArgs e)
-		{
-			base.OnEnabledChanged(e);
-			Invalidate();
-		}
-
-		protected override void OnTextChanged(EventArgs e)
-		{
-			base.OnTextChanged(e);
-			Invalidate();
-		}
-		#endregion
 
 		#region Paint
 		protected override void OnPaint(PaintEventArgs e)
@@ -248,15 +169,5 @@ namespace GlassCtrl
 			if (_DisposeImage) _ContentImage.Dispose();
 		}
 		#endregion
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				BlinkTimer.Dispose();
-				ToolTipCtrl.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

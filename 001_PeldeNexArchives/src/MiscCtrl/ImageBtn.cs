@@ -6,35 +6,124 @@ using System.Windows.Forms;
 namespace MiscCtrl
 {
 	/// <summary>
+	/// Base commune des boutons dessinés (ImageBtn, WebFlatBtn, GlassCtrl.GlassBtn): survol et appui de la souris,
+	/// bulle d'aide selon Checked, minuterie de clignotement, image, et nouveau dessin à chaque changement d'état.
+	/// </summary>
+	public class BaseBtn : Control
+	{
+		protected bool IsOver = false;
+		protected bool IsPressed = false;
+		protected bool BlinkOn = true;
+		protected Timer BlinkTimer = new Timer();
+		private ToolTip ToolTipCtrl = null;
+		private Image _Image = null;
+		private bool _Checked = false;
+
+		public BaseBtn()
+		{
+			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
+				| ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+			BlinkTimer.Interval = 700;
+			BlinkTimer.Tick += delegate { BlinkOn = !BlinkOn; Invalidate(); };
+		}
+
+		#region Properties
+		public Image Image { get { return _Image; } set { _Image = value; Invalidate(); } }
+		public string CheckedToolTip { get; set; } = "";
+		public string UnCheckedToolTip { get; set; } = "";
+
+		public bool Checked
+		{
+			get { return _Checked; }
+			set { _Checked = value; Invalidate(); }
+		}
+		#endregion
+
+		protected void SetBlink(bool aEnabled)
+		{
+			BlinkOn = true;
+			BlinkTimer.Enabled = aEnabled;
+			Invalidate();
+		}
+
+		#region Mouse
+		protected override void OnMouseEnter(EventArgs e)
+		{
+			base.OnMouseEnter(e);
+			IsOver = true;
+			string _Tip = Checked ? CheckedToolTip : UnCheckedToolTip;
+			if (!string.IsNullOrEmpty(_Tip))
+			{
+				if (ToolTipCtrl == null) ToolTipCtrl = new ToolTip();
+				ToolTipCtrl.SetToolTip(this, _Tip);
+			}
+			Invalidate();
+		}
+
+		protected override void OnMouseLeave(EventArgs e)
+		{
+			base.OnMouseLeave(e);
+			IsOver = false;
+			IsPressed = false;
+			Invalidate();
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			if (e.Button == MouseButtons.Left) { IsPressed = true; Invalidate(); }
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			base.OnMouseUp(e);
+			IsPressed = false;
+			Invalidate();
+		}
+
+		protected override void OnEnabledChanged(EventArgs e)
+		{
+			base.OnEnabledChanged(e);
+			Invalidate();
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			Invalidate();
+		}
+		#endregion
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				BlinkTimer.Dispose();
+				if (ToolTipCtrl != null) ToolTipCtrl.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+
+	/// <summary>
 	/// Bouton image: une image par état (repos, survol, appui, coché), chacune avec sa position, sa taille,
 	/// son opacité, son gris et son ombre; une seconde image, un texte (avec pastille) et le clignotement.
 	/// </summary>
-	public class ImageBtn : Control
+	public class ImageBtn : BaseBtn
 	{
-		private bool IsOver = false;
-		private bool IsPressed = false;
-		private bool BlinkOn = true;
-		private Timer ImageBlinkTimer = new Timer();
 		private Timer SecondImageBlinkTimer = new Timer();
 		private Timer TextBlinkTimer = new Timer();
 		private bool SecondBlinkOn = true;
 		private bool TextBlinkOn = true;
-		private ToolTip ToolTipCtrl = new ToolTip();
-		private Image _Image = null;
-		private bool _Checked = false;
 
 		public ImageBtn()
 		{
-			ImageBlinkTimer.Interval = SecondImageBlinkTimer.Interval = TextBlinkTimer.Interval = 700;
-			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
-				| ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
-			ImageBlinkTimer.Tick += delegate { BlinkOn = !BlinkOn; Invalidate(); };
+			SecondImageBlinkTimer.Interval = TextBlinkTimer.Interval = 700;
 			SecondImageBlinkTimer.Tick += delegate { SecondBlinkOn = !SecondBlinkOn; Invalidate(); };
 			TextBlinkTimer.Tick += delegate { TextBlinkOn = !TextBlinkOn; Invalidate(); };
 		}
 
 		#region Properties
-		public Image Image { get { return _Image; } set { _Image = value; Invalidate(); } }
 		public Point ImageLocation { get; set; } = new Point(0, 0);
 		public Size ImageSize { get; set; } = new Size(-1, -1);
 		public int ImageAlpha { get; set; } = 0;
@@ -64,14 +153,12 @@ namespace MiscCtrl
 		public int PressImageShadowWidth { get; set; } = 0;
 
 		public Image CheckedImage { get; set; } = null;
-		public string CheckedToolTip { get; set; } = "";
-		public string UnCheckedToolTip { get; set; } = "";
 
 		/// <summary>
 		/// Image montrée à la place de Image pendant la phase "éteinte" du clignotement (rien si null).
 		/// </summary>
 		public Image BlinkImage { get; set; } = null;
-		public int ImageBlinkInterval { get { return ImageBlinkTimer.Interval; } set { ImageBlinkTimer.Interval = value; } }
+		public int ImageBlinkInterval { get { return BlinkTimer.Interval; } set { BlinkTimer.Interval = value; } }
 
 		public Image SecondImage { get; set; } = null;
 		public Rectangle SecondImageRect { get; set; } = new Rectangle(0, 0, 16, 16);
@@ -100,16 +187,10 @@ namespace MiscCtrl
 		/// </summary>
 		public bool EnabledLeaveTimer { get; set; } = false;
 
-		public bool Checked
-		{
-			get { return _Checked; }
-			set { _Checked = value; Invalidate(); }
-		}
-
 		public bool ImageBlink
 		{
-			get { return ImageBlinkTimer.Enabled; }
-			set { BlinkOn = true; ImageBlinkTimer.Enabled = value; Invalidate(); }
+			get { return BlinkTimer.Enabled; }
+			set { SetBlink(value); }
 		}
 
 		public bool SecondImageBlink
@@ -122,44 +203,6 @@ namespace MiscCtrl
 		{
 			get { return TextBlinkTimer.Enabled; }
 			set { TextBlinkOn = true; TextBlinkTimer.Enabled = value; Invalidate(); }
-		}
-		#endregion
-
-		#region Mouse
-		protected override void OnMouseEnter(EventArgs e)
-		{
-			base.OnMouseEnter(e);
-			IsOver = true;
-			string _Tip = Checked ? CheckedToolTip : UnCheckedToolTip;
-			if (!string.IsNullOrEmpty(_Tip)) ToolTipCtrl.SetToolTip(this, _Tip);
-			Invalidate();
-		}
-
-		protected override void OnMouseLeave(EventArgs e)
-		{
-			base.OnMouseLeave(e);
-			IsOver = false;
-			IsPressed = false;
-			Invalidate();
-		}
-
-		protected override void OnMouseDown(MouseEventArgs e)
-		{
-			base.OnMouseDown(e);
-			if (e.Button == MouseButtons.Left) { IsPressed = true; Invalidate(); }
-		}
-
-		protected override void OnMouseUp(MouseEventArgs e)
-		{
-			base.OnMouseUp(e);
-			IsPressed = false;
-			Invalidate();
-		}
-
-		protected override void OnEnabledChanged(EventArgs e)
-		{
-			base.OnEnabledChanged(e);
-			Invalidate();
 		}
 		#endregion
 
@@ -220,10 +263,8 @@ namespace MiscCtrl
 		{
 			if (disposing)
 			{
-				ImageBlinkTimer.Dispose();
 				SecondImageBlinkTimer.Dispose();
 				TextBlinkTimer.Dispose();
-				ToolTipCtrl.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -12,26 +12,17 @@ namespace MiscCtrl
 	/// Bouton plat: fond, bordures, image, police et couleur du texte propres à chaque état
 	/// (repos, survol, clic, désactivé), un second texte (Text2) et le clignotement de l'image ou du texte.
 	/// </summary>
-	public class WebFlatBtn : Control
+	public class WebFlatBtn : BaseBtn
 	{
-		private bool IsOver = false;
-		private bool IsPressed = false;
-		private bool BlinkOn = true;
 		private bool _BlinkImage = false;
 		private bool _BlinkText = false;
-		private Timer BlinkTimer = new Timer();
 		private Borders _Borders, _OverBorders, _ClickBorders;
-		private Image _Image = null;
 
 		public WebFlatBtn()
 		{
-			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
-				| ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
 			_Borders = new Borders(this);
 			_OverBorders = new Borders(this);
 			_ClickBorders = new Borders(this);
-			BlinkTimer.Interval = 700;
-			BlinkTimer.Tick += delegate { BlinkOn = !BlinkOn; Invalidate(); };
 		}
 
 		#region Properties
@@ -46,7 +37,6 @@ namespace MiscCtrl
 		public TextImageRelation TextImageRelation { get; set; } = TextImageRelation.ImageBeforeText;
 		public int Image2TextSpacing { get; set; } = 0;
 
-		public Image Image { get { return _Image; } set { _Image = value; Invalidate(); } }
 		public Point ImageLocation { get; set; } = new Point(0, 0);
 		public Size ImageSize { get; set; } = new Size(-1, -1);
 		public int ImageOpacity { get; set; } = 100;
@@ -108,62 +98,13 @@ namespace MiscCtrl
 		public bool BlinkImage
 		{
 			get { return _BlinkImage; }
-			set { _BlinkImage = value; SetBlinkTimer(); }
+			set { _BlinkImage = value; SetBlink(BlinkImage || BlinkText); }
 		}
 
 		public bool BlinkText
 		{
 			get { return _BlinkText; }
-			set { _BlinkText = value; SetBlinkTimer(); }
-		}
-		#endregion
-
-		private void SetBlinkTimer()
-		{
-			BlinkOn = true;
-			BlinkTimer.Enabled = BlinkImage || BlinkText;
-			Invalidate();
-		}
-
-		#region Mouse
-		protected override void OnMouseEnter(EventArgs e)
-		{
-			base.OnMouseEnter(e);
-			IsOver = true;
-			Invalidate();
-		}
-
-		protected override void OnMouseLeave(EventArgs e)
-		{
-			base.OnMouseLeave(e);
-			IsOver = false;
-			IsPressed = false;
-			Invalidate();
-		}
-
-		protected override void OnMouseDown(MouseEventArgs e)
-		{
-			base.OnMouseDown(e);
-			if (e.Button == MouseButtons.Left) { IsPressed = true; Invalidate(); }
-		}
-
-		protected override void OnMouseUp(MouseEventArgs e)
-		{
-			base.OnMouseUp(e);
-			IsPressed = false;
-			Invalidate();
-		}
-
-		protected override void OnEnabledChanged(EventArgs e)
-		{
-			base.OnEnabledChanged(e);
-			Invalidate();
-		}
-
-		protected override void OnTextChanged(EventArgs e)
-		{
-			base.OnTextChanged(e);
-			Invalidate();
+			set { _BlinkText = value; SetBlink(BlinkImage || BlinkText); }
 		}
 		#endregion
 
@@ -227,12 +168,6 @@ namespace MiscCtrl
 					Text2Bound, Text2Alignment, Text2Rendering, StringTrimming.EllipsisCharacter);
 
 			(_Pressed ? ClickBorders : (_Over ? OverBorders : Borders)).Paint(g, ClientRectangle);
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing) BlinkTimer.Dispose();
-			base.Dispose(disposing);
 		}
 	}
 }
