@@ -72,6 +72,20 @@ namespace Tests
 			Assert.Equal("", _Ctrl.FullPath);
 		}
 
+		/// <summary>
+		/// Where the desktop's program would open a document: a stand-in xdg-open that writes down its argument.
+		/// </summary>
+		private static string FakeXdgOpen()
+		{//{{{
+			string _Bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fake-bin")).FullName;
+			string _Log = Path.Combine(_Bin, "opened.txt");
+			File.WriteAllText(Path.Combine(_Bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + _Log + "\"\n");
+			System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(_Bin, "xdg-open") + "\"").WaitForExit();
+			File.Delete(_Log);
+			Environment.SetEnvironmentVariable("PATH", _Bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+			return _Log;
+		}//}}}
+
 		[Fact]
 		public void DocumentsAreStoredCopiedByDuplicateAndRemovedWithTheItem()
 		{
@@ -82,21 +96,45 @@ namespace Tests
 			string _Img = Path.Combine(Path.GetTempPath(), "photo.png");
 			new Bitmap(8, 8).Save(_Img);
 			int _Pdf = MiscCtrl.Ged_Pdf.Store.Add(AppLib.AppData.Id_File, _Item, Item.Tag(), _Src);
-			MiscCtrl.Ged_Images.Store.Add(AppLib.AppData.Id_File, _Item, Item.Tag(), _Img);
+			int _Image = MiscCtrl.Ged_Images.Store.Add(AppLib.AppData.Id_File, _Item, Item.Tag(), _Img);
 			MiscCtrl.Ged_Files.Store.Add(AppLib.AppData.Id_File, _Item, Item.Tag(), _Src);
 			Assert.True(File.Exists(Location.DataPdfFilesPath() + "file" + _Pdf + ".f"));
+			// The image is stored in the data folder under its real separators, not as a file named with backslashes.
+			string _ImagesDir = Location.DataImagesPath().Replace('\\', '/');
+			Assert.Equal(new[] { _ImagesDir + "Doc" + _Image + ".jpg" }, Directory.GetFiles(_ImagesDir));
 
 			int _Copy = Item.Data.Duplicate.Start(_Item, Item.Data.Duplicate.XmlItemModel, 1, false)[0];
 			var _Ged = new MiscCtrl.GedTabsCtrl { DataTag = Item.Tag(), Id_File = AppLib.AppData.Id_File, Id_Ref = _Copy };
 			_Ged.RefreshData();
-			Assert.All(_Ged.Controls.OfType<TabControl>().First().TabPages.Cast<TabPage>(), p => Assert.EndsWith("(1)", p.Text));
+			TabControl _Tabs = _Ged.Controls.OfType<TabControl>().First();
+			Assert.All(_Tabs.TabPages.Cast<TabPage>(), p => Assert.EndsWith("(1)", p.Text));
 			int _PdfCopy = Convert.ToInt32(MiscCtrl.Ged_Pdf.Store.List(AppLib.AppData.Id_File, _Copy, Item.Tag()).Rows[0]["Id"]);
 			Assert.Equal("%PDF contenu", File.ReadAllText(MiscCtrl.Ged_Pdf.Store.Extract(_PdfCopy)));
+			Assert.Equal(2, Directory.GetFiles(_ImagesDir).Length);
+
+			// Ouvrir hands each extracted document on to the desktop's program.
+			string _Log = FakeXdgOpen();
+			Form _Form = new Form();
+			_Form.Controls.Add(_Ged);
+			_Form.Show();
+			foreach (TabPage _Page in _Tabs.TabPages)
+			{
+				_Tabs.SelectedTab = _Page;
+				_Page.Controls.OfType<ListView>().First().Items[0].Selected = true;
+				_Page.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "Ouvrir").PerformClick();
+			}
+			for (int i = 0; i < 50 && (!File.Exists(_Log) || File.ReadAllLines(_Log).Length < 3); i++) System.Threading.Thread.Sleep(100);
+			string[] _Opened = File.ReadAllLines(_Log);
+			Assert.Equal(Path.GetTempPath() + "facture.pdf", _Opened[0]);
+			Assert.Equal(_ImagesDir + "Doc" + (_Image + 1) + ".jpg", _Opened[1]);
+			Assert.Equal(3, _Opened.Length);
+			_Form.Dispose();
 
 			Item.Delete(_Copy);
 			Assert.Equal(3, DB.Command.RecordCount("DOCUMENTPDF") + DB.Command.RecordCount("DOCUMENTIMG") + DB.Command.RecordCount("DOCUMENTFILE"));
 			Assert.False(File.Exists(MiscCtrl.Ged_Pdf.Store.FilePath(_PdfCopy)));
 			Assert.True(File.Exists(MiscCtrl.Ged_Pdf.Store.FilePath(_Pdf)));
+			Assert.Equal(new[] { _ImagesDir + "Doc" + _Image + ".jpg" }, Directory.GetFiles(_ImagesDir));
 		}
 
 		[Fact]

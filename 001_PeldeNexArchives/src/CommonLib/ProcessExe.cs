@@ -6,7 +6,7 @@ namespace CommonLib
 	public class ProcessExe
 	{
 		/// <summary>
-		/// Opens the address in the user's web browser (through xdg-open under Linux, where Mono does not open addresses).
+		/// Opens the address or document with the desktop's program (through xdg-open under Linux, where Mono does not open them).
 		/// </summary>
 		public static void Web(string _Url)
 		{//{{{

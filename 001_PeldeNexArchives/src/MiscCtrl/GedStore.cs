@@ -47,8 +47,9 @@ namespace MiscCtrl
 				_Cmd.ExecuteNonQuery();
 			}
 			int _Id = Convert.ToInt32(DataBaseLib.DB.Connection.DBConnection.LastInsertRowId);
+			// Image.Save passe le chemin à libgdiplus, hors de MONO_IOMAP: séparateurs du système.
 			if (IsImage)
-				using (Image _Image = Image.FromFile(_FileName)) _Image.Save(FilePath(_Id), ImageFormat.Jpeg);
+				using (Image _Image = Image.FromFile(_FileName)) _Image.Save(FilePath(_Id).Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
 			else
 				CompressLib.Zip.CompressFile(_FileName, FilePath(_Id), 5, false);
 			return _Id;

@@ -100,7 +100,7 @@ namespace MiscCtrl
 				try
 				{
 					// Le chemin est passé tel quel au programme associé: séparateurs du système.
-					System.Diagnostics.Process.Start(Store.Extract(SelectedId()).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+					CommonLib.ProcessExe.Web(Store.Extract(SelectedId()).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 				}
 				catch (Exception _Ex)
 				{
