@@ -132,6 +132,10 @@ namespace Tests
 			TestEnv.Answer(DialogResult.Yes);
 			int[] _Copies = Item.Data.Duplicate.Start(_Editor.Id, Item.Data.Duplicate.XmlItemModel, 2, true);
 			Assert.Equal(new object[] { "DOC2", "DOC3" }, Array.ConvertAll(_Copies, i => DB.Direct.GetField("ITEM", "Code", i)));
+			// Without "Incrémenter le code" the copy keeps the source's code and the counter stays.
+			TestEnv.Answer(DialogResult.Yes);
+			Assert.Equal("DOC1", DB.Direct.GetField("ITEM", "Code", Item.Data.Duplicate.Start(_Editor.Id, Item.Data.Duplicate.XmlItemModel, 1, false)[0]));
+			Assert.Equal("DOC4", CodeCounter.CurrentString("Item"));
 			_Main.Dispose();
 		}
 

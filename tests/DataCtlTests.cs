@@ -37,12 +37,20 @@ namespace Tests
 		public void SharewareAllowsTwentyItemsPerFile()
 		{
 			Assert.Equal(20, SharewareLib.Data.Limitation[0].MaxRecord);
-			for (int i = 0; i < 19; i++) NewItem(AppLib.AppData.Id_File);
+			int _First = NewItem(AppLib.AppData.Id_File);
+			for (int i = 1; i < 19; i++) NewItem(AppLib.AppData.Id_File);
 			NewItem(AppLib.AppData.Id_File + 1);
 			Assert.True(SharewareLib.Key.IsShareware());
 			Assert.True(SharewareLib.Demo.CanAdd());
-			NewItem(AppLib.AppData.Id_File);
+
+			// Duplicating three copies stops at the limit, with the evaluation message.
+			BDObject.SetBoolValue(AppLib.AppData.Id_File, "ConfirmMsg", "Duplicate_Item", false);
+			string _Msg = null;
+			TestEnv.Answer(DialogResult.OK, f => _Msg = f.Text);
+			Assert.Single(Item.Data.Duplicate.Start(_First, Item.Data.Duplicate.XmlItemModel, 3, true));
+			Assert.Equal(SharewareLib.Data.SoftwareName, _Msg);
 			Assert.False(SharewareLib.Demo.CanAdd());
+			Assert.Equal(20L, DB.Command.ExeScalar("COUNT(*)", "[ITEM]", "[Id_File]=" + AppLib.AppData.Id_File, ""));
 		}
 
 		[Fact]

@@ -73,6 +73,10 @@ namespace Tests
 			Assert.Equal(3, _List.SelectedIndex);
 			MethodInfo _Visible = typeof(DataStringListCtrl).GetMethod("IsTotalyVisibleItemIndex", BindingFlags.NonPublic | BindingFlags.Instance);
 			Assert.True((bool)_Visible.Invoke(_List, new object[] { 3 }));
+			// The last line asked for is fully visible at the bottom, the tail filling the page.
+			_List.SetVisibleItem(9);
+			Assert.True((bool)_Visible.Invoke(_List, new object[] { 9 }));
+			Assert.True((bool)_Visible.Invoke(_List, new object[] { 7 }));
 		}
 	}
 }

@@ -582,6 +582,14 @@ namespace PeldeNex.Archives
 								_GaugeForm.ProgressBar1.Value++;
 							System.Windows.Forms.Application.DoEvents();
 
+							// In shareware mode each copy counts against the demo limit, as in the import.
+							if (SharewareLib.Key.IsShareware() && !SharewareLib.Demo.CanAdd())
+							{
+								SharewareLib.Demo.NotCanAddMsg();
+								SharewareLib.Dialog.Message();
+								break;
+							}
+
 							int _OrigineItemId = _ItemId;
 
 							// The copy gets the current time as its creation and change dates, not
@@ -630,8 +638,11 @@ namespace PeldeNex.Archives
 							}
 
 							// Incrementation du numero de code
-							DB.Direct.SetField("ITEM", "Code", _ItemCopyId, DataBaseLib.CodeCounter.CurrentString(Item.ToString()));
-							DataBaseLib.CodeCounter.IncInDataBase(Item.ToString());
+							if (_IncCode)
+							{
+								DB.Direct.SetField("ITEM", "Code", _ItemCopyId, DataBaseLib.CodeCounter.CurrentString(Item.ToString()));
+								DataBaseLib.CodeCounter.IncInDataBase(Item.ToString());
+							}
 
 							_ItemIdList.Add(_ItemCopyId);
 						}

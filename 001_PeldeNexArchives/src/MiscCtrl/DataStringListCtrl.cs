@@ -775,7 +775,7 @@ namespace MiscCtrl
             if (!IsTotalyVisibleItemIndex(_Index))
             {
                 if (_Index + GetTotalyVisibleLinesCount() > this.Count)
-                    FirstIndexVisible = this.Count - GetTotalyVisibleLinesCount() - 1;
+                    FirstIndexVisible = this.Count - GetTotalyVisibleLinesCount();
                 else
                     FirstIndexVisible = _Index;
             }
