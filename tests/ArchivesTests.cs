@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DataBaseLib;
 using PeldeNex.Archives;
@@ -102,8 +104,22 @@ namespace Tests
 			Assert.Equal(_C, DB.Command.GetLastId("[ITEM]", _Where, "[Code]"));
 			Assert.Equal(_B, DB.Command.GetNextId("[ITEM]", _Where, "[Code]", _A));
 			Assert.Equal(_A, DB.Command.GetPriorId("[ITEM]", _Where, "[Code]", _B));
-			// The first item's neighbour is the next one, so deleting it moves on.
-			Assert.Equal(_B, DB.Command.GetPriorId("[ITEM]", _Where, "[Code]", _A));
+			// Précédent on the first item stays on it.
+			Assert.Equal(_A, DB.Command.GetPriorId("[ITEM]", _Where, "[Code]", _A));
+
+			// Supprimer leaves the editor on an existing item, or empty when none is left.
+			BDObject.SetBoolValue(AppLib.AppData.Id_File, "ConfirmMsg", "Delete_Item", false);
+			var _Editor = new PeldeNex.Archives.Components.EnterItemCtrl { OrderBy = "[Code]" };
+			_Editor.DataInitialization();
+			System.Reflection.MethodInfo _Delete = _Editor.GetType().GetMethod("Menu_Delete_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			List<int> _Shown = new List<int>();
+			foreach (int _Id in new[] { _A, _C, _B })
+			{
+				_Editor.Set(_Id);
+				_Delete.Invoke(_Editor, new object[] { null, EventArgs.Empty });
+				_Shown.Add(_Editor.Id);
+			}
+			Assert.Equal(new[] { _B, _B, -1 }, _Shown);
 		}
 
 		private static T Field<T>(object _Ctrl, string _Name)
@@ -115,19 +131,28 @@ namespace Tests
 		public void ItemPostedInTheEditorShowsInTheTreeAndDuplicates()
 		{
 			int _Id_Category = Convert.ToInt32(new EnterTree("TREE_CATEGORY").AddNode(null, "Papiers").Name);
+			string _Mail = new EnterTree("TREE_CATEGORY").AddNode(null, "Courrier").Name;
 			fMain _Main = new fMain();
 			_Main.Show();
+			TreeView _Tree = Field<TreeView>(Field<Control>(_Main, "MainTreeCtrl"), "TreeView");
+			_Tree.SelectedNode = _Tree.Nodes[2];
+			_Tree.Nodes[1].Expand();
 			PeldeNex.Archives.Components.EnterItemCtrl _Editor = Field<PeldeNex.Archives.Components.EnterItemCtrl>(_Main, "EnterItemCtrl");
 			Field<Button>(_Main, "Btn_Add").PerformClick();
 			Field<Control>(_Editor, "Cb_Designation").Text = "Facture EDF";
-			Field<MiscCtrl.SelectCategoryCtrl>(_Editor, "SelectCategoryCtrl").Id = _Id_Category;
+			MiscCtrl.SelectCategoryCtrl _Category = Field<MiscCtrl.SelectCategoryCtrl>(_Editor, "SelectCategoryCtrl");
+			_Category.Id = _Id_Category;
 			_Editor.SaveData();
 
 			Assert.Equal("Facture EDF", DB.Direct.GetField("ITEM", "Designation", _Editor.Id));
 			Assert.Equal((long)_Id_Category, DB.Direct.GetField("ITEM", "Id_Category", _Editor.Id));
-			TreeView _Tree = Field<TreeView>(Field<Control>(_Main, "MainTreeCtrl"), "TreeView");
-			_Tree.SelectedNode = _Tree.Nodes[1];
-			Assert.Equal("DOC1 - Facture EDF", _Tree.Nodes[1].Nodes[0].Nodes[0].Text.Substring(0, 18));
+			// The saved item shows under the expanded "Tous" and its category, and moves with its category.
+			Assert.Equal("DOC1 - Facture EDF", _Tree.Nodes[2].Nodes[0].Text.Substring(0, 18));
+			Assert.Single(_Tree.Nodes[1].Nodes[_Id_Category.ToString()].Nodes);
+			_Category.Id = Convert.ToInt32(_Mail);
+			_Editor.SaveData();
+			Assert.Empty(_Tree.Nodes[1].Nodes[_Id_Category.ToString()].Nodes);
+			Assert.Single(_Tree.Nodes[1].Nodes[_Mail].Nodes);
 
 			TestEnv.Answer(DialogResult.Yes);
 			int[] _Copies = Item.Data.Duplicate.Start(_Editor.Id, Item.Data.Duplicate.XmlItemModel, 2, true);
@@ -136,6 +161,55 @@ namespace Tests
 			TestEnv.Answer(DialogResult.Yes);
 			Assert.Equal("DOC1", DB.Direct.GetField("ITEM", "Code", Item.Data.Duplicate.Start(_Editor.Id, Item.Data.Duplicate.XmlItemModel, 1, false)[0]));
 			Assert.Equal("DOC4", CodeCounter.CurrentString("Item"));
+			_Main.Dispose();
+		}
+
+		private static void Invoke(object _Ctrl, string _Method, params object[] _Args)
+		{
+			_Ctrl.GetType().GetMethod(_Method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(_Ctrl, _Args);
+		}
+
+		[Fact]
+		public void SearchOpensAnItemInItsWindowAndClosingBringsTheSelectedOneToTheEditor()
+		{
+			int _Id = NewItem("A", "Lettre", -1);
+			fMain _Main = new fMain();
+			_Main.Show();
+			bool _SearchEnabled = false, _Refused = false, _Listed = false;
+			TestEnv.Answer(DialogResult.OK, s =>
+			{
+				// Ticking the date box alone (as Mono's picker does it, on the mouse) enables Rechercher.
+				DateTimePicker _Picker = s.Controls.Find("DateTime_ReleaseDate", true)[0].Controls.OfType<DateTimePicker>().First();
+				Rectangle _Box = (Rectangle)typeof(DateTimePicker).GetProperty("CheckBoxRect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(_Picker);
+				MouseEventArgs _Click = new MouseEventArgs(MouseButtons.Left, 1, _Box.X + _Box.Width / 2, _Box.Y + _Box.Height / 2, 0);
+				Invoke(_Picker, "OnMouseDown", _Click);
+				Invoke(_Picker, "OnMouseUp", _Click);
+				_SearchEnabled = s.Controls.Find("Btn_Search", true)[0].Enabled;
+
+				// A double click opens the item's window: OK with no designation is refused, then the title is saved.
+				Control _List = s.Controls.Find("ItemListCtrl", true)[0];
+				TestEnv.Answer(DialogResult.OK, f =>
+				{
+					Control _Designation = f.Controls.Find("Cb_Designation", true)[0];
+					Button _Ok = f.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "OK");
+					_Designation.Text = "";
+					TestEnv.Answer(DialogResult.OK);
+					_Ok.PerformClick();
+					_Refused = f.DialogResult == DialogResult.None && DB.Direct.GetField("ITEM", "Designation", _Id).ToString() == "Lettre";
+					_Designation.Text = "Lettre";
+					f.Controls.Find("Cb_Title", true)[0].Text = "Relevé 2020";
+					_Ok.PerformClick();
+				});
+				Invoke(_List, "Grid_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+				_Listed = ((DataGridView)_List.Controls.OfType<DataGridView>().First()).Rows[0].Cells["Title"].Value.ToString() == "Relevé 2020";
+				Invoke(s, "Btn_Ok_Click", s.Controls.Find("Btn_Close", true)[0], EventArgs.Empty);
+			});
+			((ToolStripMenuItem)Field<MenuStrip>(_Main, "Menu_Main").Items[1]).DropDownItems[1].PerformClick();
+			Assert.True(_SearchEnabled);
+			Assert.True(_Refused);
+			Assert.True(_Listed);
+			Assert.Equal("Relevé 2020", DB.Direct.GetField("ITEM", "Title", _Id));
+			Assert.Equal(_Id, Field<PeldeNex.Archives.Components.EnterItemCtrl>(_Main, "EnterItemCtrl").Id);
 			_Main.Dispose();
 		}
 
@@ -152,6 +226,33 @@ namespace Tests
 			Assert.Equal(0, DB.Command.RecordCount("TREE_CATEGORY"));
 			Assert.Equal(-1L, DB.Direct.GetField("ITEM", "Id_Category", _Item));
 			_Form.Dispose();
+
+			// Outils > Localisations from the main window: the pending edit is asked about first, the location is
+			// deleted without a question when its confirmation is off, and the editor then shows the item as stored.
+			int _Cave = Convert.ToInt32(new EnterTree("TREE_LOCATION").AddNode(null, "Cave").Name);
+			DB.Direct.SetField("ITEM", "Id_Location", _Item, _Cave);
+			BDObject.SetBoolValue(AppLib.AppData.Id_File, "ConfirmMsg", "Delete_Location", false);
+			fMain _Main = new fMain();
+			_Main.Show();
+			PeldeNex.Archives.Components.EnterItemCtrl _Editor = Field<PeldeNex.Archives.Components.EnterItemCtrl>(_Main, "EnterItemCtrl");
+			_Editor.Set(_Item);
+			Field<Control>(_Editor, "Cb_Title").Text = "Relevés";
+			bool _Asked = false;
+			TestEnv.Answer(DialogResult.Yes, q => TestEnv.Answer(DialogResult.OK, d =>
+			{
+				TestEnv.Answer(DialogResult.No, m => _Asked = true);
+				((EnterTree)d).TreeView.SelectedNode = ((EnterTree)d).TreeView.Nodes[0];
+				foreach (Control _Btn in d.Controls.OfType<FlowLayoutPanel>().First().Controls) if (_Btn.Text == "Supprimer") ((Button)_Btn).PerformClick();
+			}));
+			((ToolStripMenuItem)Field<MenuStrip>(_Main, "Menu_Main").Items[2]).DropDownItems[1].PerformClick();
+			bool _AskedInDialog = _Asked;
+			if (!_AskedInDialog) using (Form _Unused = new Form()) _Unused.ShowDialog();
+			Assert.False(_AskedInDialog);
+			Assert.Equal("Relevés", DB.Direct.GetField("ITEM", "Title", _Item));
+			Assert.Equal(-1, Field<MiscCtrl.SelectLocationCtrl>(_Editor, "SelectLocationCtrl").Id);
+			_Editor.SaveData();
+			Assert.Equal(-1L, DB.Direct.GetField("ITEM", "Id_Location", _Item));
+			_Main.Dispose();
 		}
 	}
 }

@@ -48,6 +48,11 @@ namespace PeldeNex.Archives
 
 		private void Btn_Ok_Click(object sender, EventArgs e)
 		{
+			if (!EnterItemCtrl.ValidityCheck())
+			{
+				MessageBox.Show("La désignation est obligatoire.", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
 			EnterItemCtrl.SaveData();
 			Id_Item = EnterItemCtrl.Id;
 			DialogResult = DialogResult.OK;

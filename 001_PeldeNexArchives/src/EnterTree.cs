@@ -53,7 +53,7 @@ namespace PeldeNex.Archives
 			AddButton(_Pan_Btn, "Renommer", delegate { if (TreeView.SelectedNode != null) Edit(TreeView.SelectedNode); });
 			AddButton(_Pan_Btn, "Supprimer", delegate
 			{
-				if (TreeView.SelectedNode != null && CommonLib.Dialog.ConfirmMsg("Avertissement !!", "Confirmez-vous la suppression de \"" + TreeView.SelectedNode.Text + "\" et de ses sous-niveaux ?", "Delete_Tree"))
+				if (TreeView.SelectedNode != null && CommonLib.Dialog.ConfirmMsg("Avertissement !!", "Confirmez-vous la suppression de \"" + TreeView.SelectedNode.Text + "\" et de ses sous-niveaux ?", Table == "TREE_CATEGORY" ? "Delete_Category" : "Delete_Location"))
 					DeleteNode(TreeView.SelectedNode);
 			});
 			AddButton(_Pan_Btn, "Fermer", delegate { Close(); });

@@ -48,8 +48,10 @@ namespace PeldeNex.Archives
 			_Item.DropDownItems.Add("&Envoyer par e-mail ...", null, delegate { if (EnterItemCtrl.Id != -1) Item.SendByEmail(EnterItemCtrl.Id, this); });
 
 			ToolStripMenuItem _Tools = new ToolStripMenuItem("&Outils");
-			_Tools.DropDownItems.Add("&Catégories ...", null, delegate { if (Dialog.EnterTree.Show("TREE_CATEGORY")) MainTreeCtrl.UpdateCategoryNodes(); });
-			_Tools.DropDownItems.Add("&Localisations ...", null, delegate { if (Dialog.EnterTree.Show("TREE_LOCATION")) MainTreeCtrl.UpdateLocationNodes(); });
+			// Pending edits are asked about before the dialog, which may move the item away from a deleted node;
+			// the editor then shows the item as stored.
+			_Tools.DropDownItems.Add("&Catégories ...", null, delegate { EnterItemCtrl.Post(); if (Dialog.EnterTree.Show("TREE_CATEGORY")) MainTreeCtrl.UpdateCategoryNodes(); EnterItemCtrl.LoadData(); });
+			_Tools.DropDownItems.Add("&Localisations ...", null, delegate { EnterItemCtrl.Post(); if (Dialog.EnterTree.Show("TREE_LOCATION")) MainTreeCtrl.UpdateLocationNodes(); EnterItemCtrl.LoadData(); });
 			_Tools.DropDownItems.Add(new ToolStripSeparator());
 			_Tools.DropDownItems.Add("&Propriétés ...", null, delegate { if (Dialog.EnterProperties.Show()) { EnterItemCtrl.RefreshComboBox(); EnterItemCtrl.RefreshCustomFieldsPanel(); MainTreeCtrl.CreateTree(); } });
 
@@ -75,7 +77,7 @@ namespace PeldeNex.Archives
 			MainMenuStrip = Menu_Main;
 
 			MainTreeCtrl.SelectItem += delegate(object sender, Components.MainTreeCtrl.CtrlEventArgs e) { EnterItemCtrl.Set(e.Id); };
-			EnterItemCtrl.AfterPost += delegate(object sender, Components.EnterItemCtrl.CtrlEventArgs e) { MainTreeCtrl.RefreshItemInTree(e.Id); };
+			EnterItemCtrl.AfterPost += delegate(object sender, Components.EnterItemCtrl.CtrlEventArgs e) { MainTreeCtrl.UpdateItemsInTree(); };
 			EnterItemCtrl.AfterDelete += delegate(object sender, Components.EnterItemCtrl.CtrlEventArgs e) { MainTreeCtrl.DeleteItemInTree(e.Id); };
 		}//}}}
 		#endregion
@@ -141,7 +143,8 @@ namespace PeldeNex.Archives
 
 		private void Menu_Search_Click(object sender, EventArgs e)
 		{//{{{
-			int _Id = Dialog.ItemQueryList.Show(true, true);
+			// A double click opens the item in its own window; closing the search brings the selected item here.
+			int _Id = Dialog.ItemQueryList.Show(false, true);
 			if (_Id != -1)
 			{
 				MainTreeCtrl.UpdateItemsInTree();

@@ -955,14 +955,14 @@ namespace PeldeNex.Archives.Components
 		private void Menu_Delete_Click(object sender, EventArgs e)
 		{
 			// The neighbour is looked up before the delete, because the lookup takes the current
-			// Id. Set then moves to it.
+			// Id. Set then moves to it; the first item, its own neighbour, gives way to the new first.
 			Int32 Prior_Id = Command.GetPriorId("[ITEM]", "[ITEM].[Id_File]="+AppLib.AppData.Id_File, OrderBy, Id);
 			if (CommonLib.Dialog.ConfirmMsg("Avertissement !!","Confirmez-vous la suppression de cet enregistrement ?", "Delete_Item"))
 			{
                 Item.Delete(Id);
 				
 				OnAfterDelete(new CtrlEventArgs(Id, IsAdd, IsMod));
-				Set(Prior_Id);
+				Set(Prior_Id != Id ? Prior_Id : Command.GetFirstId("[ITEM]", "[ITEM].[Id_File]="+AppLib.AppData.Id_File, OrderBy));
 			}
 		}
 

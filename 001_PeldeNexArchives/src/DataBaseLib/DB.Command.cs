@@ -77,15 +77,14 @@ namespace DataBaseLib
 			}//}}}
 
 			/// <summary>
-			/// The prior row in the given order; the first row goes to the next one, and a lone row gives -1.
+			/// The prior row in the given order; the first row stays on itself.
 			/// </summary>
 			public static int GetPriorId(string _From, string _Where, string _OrderBy, int _Id)
 			{//{{{
 				string[] _Ids = GetIdList(_From, _Where, _OrderBy);
 				int _Pos = Array.IndexOf(_Ids, _Id.ToString());
-				if (_Pos > 0) return Convert.ToInt32(_Ids[_Pos - 1]);
-				if (_Pos == 0 && _Ids.Length > 1) return Convert.ToInt32(_Ids[1]);
-				return _Pos == -1 ? GetLastId(_From, _Where, _OrderBy) : -1;
+				if (_Pos == -1) return GetLastId(_From, _Where, _OrderBy);
+				return Convert.ToInt32(_Ids[Math.Max(_Pos - 1, 0)]);
 			}//}}}
 
 			private static string[] GetIdList(string _From, string _Where, string _OrderBy)

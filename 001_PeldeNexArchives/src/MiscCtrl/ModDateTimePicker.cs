@@ -20,6 +20,7 @@ namespace MiscCtrl
 		private bool _ReadOnly = false;
 		private bool _Nullable = true;
 		private Font _ReadOnlyFont;
+		private bool LastChecked = true;
 
 		public ModDateTimePicker()
 		{
@@ -28,6 +29,8 @@ namespace MiscCtrl
 			Picker.Dock = DockStyle.Top;
 			Picker.ShowCheckBox = true;
 			Picker.ValueChanged += new EventHandler(Picker_ValueChanged);
+			Picker.MouseUp += delegate { Picker_CheckedChanged(); };
+			Picker.KeyUp += delegate { Picker_CheckedChanged(); };
 			Ed_ReadOnly.Dock = DockStyle.Top;
 			Ed_ReadOnly.ReadOnly = true;
 			Ed_ReadOnly.Visible = false;
@@ -88,6 +91,7 @@ namespace MiscCtrl
 					Picker.Value = Convert.ToDateTime(value);
 					Picker.Checked = true;
 				}
+				LastChecked = Picker.Checked;
 				SetReadOnlyState();
 			}
 		}
@@ -113,8 +117,18 @@ namespace MiscCtrl
 			Lab_Title.ForeColor = ForeColor;
 		}
 
+		/// <summary>
+		/// Mono ne signale pas par ValueChanged la case de la date cochée ou décochée (clic ou touche): le changement
+		/// est transmis une fois le clic ou la touche relâché.
+		/// </summary>
+		private void Picker_CheckedChanged()
+		{
+			if (Picker.Checked != LastChecked) Picker_ValueChanged(Picker, EventArgs.Empty);
+		}
+
 		private void Picker_ValueChanged(object sender, EventArgs e)
 		{
+			LastChecked = Picker.Checked;
 			if (ValueChanged != null) ValueChanged(this, e);
 		}
 	}
