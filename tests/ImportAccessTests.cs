@@ -136,6 +136,11 @@ namespace Tests
 					Assert.Equal("Bonjour lettre", _Reader.ReadToEnd());
 				Assert.Equal("Payée", Scalar("SELECT EventDesc FROM EVENTJOURNAL WHERE Id_Ref=" + _IdItem));
 				Assert.Equal("Divers2", Scalar("SELECT Item_Misc02 FROM CUSTOMLAB WHERE Id_File=" + _IdFile));
+
+				// A second import, once the paths are checked again, links the journal to its own copy of the document.
+				typeof(ImportAccess.MainForm).GetMethod("TestDataBase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_Form, null);
+				Start(_Form, DialogResult.No, DialogResult.OK);
+				Assert.Equal(Scalar("SELECT MAX(Id) FROM ITEM WHERE Code='F001'"), Scalar("SELECT MAX(Id_Ref) FROM EVENTJOURNAL"));
 			}
 		}
 
@@ -144,6 +149,7 @@ namespace Tests
 		{
 			int _Id = DB.Tools.AddNewEmptyRecord("ITEM");
 			File.WriteAllText(Location.DataImagesPath().Replace('\\', '/') + "Doc1.jpg", "x");
+			File.WriteAllText(Location.DataFilesPath().Replace('\\', '/') + "file1.f", "x");
 
 			using (ImportAccess.MainForm _Form = new ImportAccess.MainForm())
 			{
@@ -152,6 +158,7 @@ namespace Tests
 				Assert.Equal(0, DB.Command.RecordCount("ITEM"));
 				Assert.Equal(0, DB.Command.RecordCount("USERFILE"));
 				Assert.Empty(Directory.GetFiles(Location.DataImagesPath().Replace('\\', '/')));
+				Assert.Empty(Directory.GetFiles(Location.DataFilesPath().Replace('\\', '/')));
 			}
 		}
 	}

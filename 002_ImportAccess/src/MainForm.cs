@@ -44,7 +44,7 @@ namespace ImportAccess
 		/// <summary>
 		/// Maps old DOCUMENT Id to new ITEM Id as "old=new" lines, for example "57=312". It is
 		/// filled by Import_Item and read by the image, file and journal imports, so Import_Item
-		/// must run before them for each profile.
+		/// must run before them for each profile. Import_UserFile empties it at the start of each import.
 		/// </summary>
 		private StringsList ItemIdList = new StringsList();
 
@@ -100,6 +100,8 @@ namespace ImportAccess
 			try {
 				TestDataBase();
 			}catch (Exception) {
+				Btn_Start.Enabled=false;
+				CloseConnections();
 				MessageBox.Show("Test des bases de données impossible !!", "ERREUR !!", MessageBoxButtons.OK, MessageBoxIcon.Error );
 			}
 
@@ -449,6 +451,8 @@ namespace ImportAccess
 			// Charge le tableau PROFILES (Access) dans le tableau USERFILE (SQLITE)
 			//--------------------------------------
 			//
+			ItemIdList.Lines.Clear();
+			TimeAction = DateTime.Now;
 			Action_Add(TimeAction.ToLongTimeString()+" => Début de l'importation des données");
 			Action_Add("");
 
@@ -536,6 +540,7 @@ namespace ImportAccess
 			qd2.Dispose();
 
 			Action_Add("");
+			TimeAction = DateTime.Now;
 			Action_Add(TimeAction.ToLongTimeString()+" => Fin de l'importation des données");
 			Action_Add("-----------------------------------------------------------");
 			Chrono = DateTime.Now-StartTime_;
@@ -1239,6 +1244,7 @@ namespace ImportAccess
 
 			}catch (Exception err)
 			{
+				CloseConnections();
 				MessageBox.Show("Erreur: "+err.Message);
 			}finally
 			{
@@ -1271,10 +1277,11 @@ namespace ImportAccess
 
 			DataBaseLib.DB.Connection.SetDBString("Data Source="+Ed_DestinationPath.Text+"\\SQLite\\"+NewVersionDataBaseFileName+";DateTimeFormat=ISO8601; FailIfMissing=true; Synchronous=off");
 			DataBaseLib.DB.Connection.DBOpen();
-			// Every table of the destination database is emptied, and the jpg images are removed
-			// from the Images folder.
+			// Every table of the destination database is emptied, and the jpg images and the
+			// attached files are removed from the Images and Files folders.
 			DataBaseLib.DB.Command.DeleteDataInTableList(DataBaseLib.DB.Tools.GetTableList());
 			Files.DeleteAllFilesInDir(Ed_DestinationPath.Text+"\\Images\\", "*.jpg");
+			Files.DeleteAllFilesInDir(Ed_DestinationPath.Text+"\\Files\\", "*.f");
 			DataBaseLib.DB.Tools.CompactSQLiteDataBase(false);
 			DataBaseLib.DB.Connection.DBClose();
 			SqliteDB_Connection.Dispose();
