@@ -132,6 +132,7 @@ namespace Tests
 		{
 			int _Id_Category = Convert.ToInt32(new EnterTree("TREE_CATEGORY").AddNode(null, "Papiers").Name);
 			string _Mail = new EnterTree("TREE_CATEGORY").AddNode(null, "Courrier").Name;
+			int[] _Places = { Convert.ToInt32(new EnterTree("TREE_LOCATION").AddNode(null, "Cave").Name), Convert.ToInt32(new EnterTree("TREE_LOCATION").AddNode(null, "Grenier").Name) };
 			fMain _Main = new fMain();
 			_Main.Show();
 			TreeView _Tree = Field<TreeView>(Field<Control>(_Main, "MainTreeCtrl"), "TreeView");
@@ -161,6 +162,21 @@ namespace Tests
 			TestEnv.Answer(DialogResult.Yes);
 			Assert.Equal("DOC1", DB.Direct.GetField("ITEM", "Code", Item.Data.Duplicate.Start(_Editor.Id, Item.Data.Duplicate.XmlItemModel, 1, false)[0]));
 			Assert.Equal("DOC4", CodeCounter.CurrentString("Item"));
+
+			// Rows deleted side by side elsewhere all leave the tree when it is refreshed.
+			PeldeNex.Archives.Components.MainTreeCtrl _TreeCtrl = Field<PeldeNex.Archives.Components.MainTreeCtrl>(_Main, "MainTreeCtrl");
+			_TreeCtrl.UpdateItemsInTree();
+			Assert.Equal(4, _Tree.Nodes[2].Nodes.Count);
+			foreach (int _Id in _Copies) DB.Command.DeleteRecord("ITEM", _Id);
+			DB.Command.DeleteRecord("TREE_CATEGORY", _Id_Category);
+			DB.Command.DeleteRecord("TREE_CATEGORY", Convert.ToInt32(_Mail));
+			foreach (int _Id in _Places) DB.Command.DeleteRecord("TREE_LOCATION", _Id);
+			_TreeCtrl.UpdateItemsInTree();
+			_TreeCtrl.UpdateCategoryNodes();
+			_TreeCtrl.UpdateLocationNodes();
+			Assert.Equal(2, _Tree.Nodes[2].Nodes.Count);
+			Assert.Empty(_Tree.Nodes[1].Nodes);
+			Assert.Empty(_Tree.Nodes[0].Nodes);
 			_Main.Dispose();
 		}
 

@@ -166,9 +166,11 @@ namespace Tests
 		public void PropertiesSavedAreReadBackAndByCodeCounter()
 		{
 			string _Page = null;
+			bool _Masked = false;
 			TestEnv.Answer(DialogResult.OK, f =>
 			{
 				_Page = Find<MiscCtrl.TreePanelsCtrl>(f, "TreePanelsCtrl").SelectPage;
+				_Masked = Find<TextBox>(f, "Ed_Smtp_PassWord").PasswordChar != '\0';
 				Find<TextBox>(f, "Ed_ItemPrefix").Text = "ARC";
 				Find<NumericUpDown>(f, "Ed_ItemCounter").Value = 42;
 				Find<ComboBox>(f, "Cb_Smtp_Host").Text = "smtp.exemple.fr";
@@ -177,6 +179,7 @@ namespace Tests
 			});
 			Assert.True(Dialog.EnterProperties.Show("internet_smtp"));
 			Assert.Equal("internet_smtp", _Page);
+			Assert.True(_Masked);
 			Assert.Equal("ARC42", CodeCounter.CurrentString("Item"));
 			Assert.False(BDObject.GetBoolValue(AppLib.AppData.Id_File, "ConfirmMsg", "Delete_Item", true));
 

@@ -123,6 +123,12 @@ namespace Tests
 			Assert.Equal(new int[] { _Found }, _List.IdList());
 			Assert.Equal("Résultat : 1 trouvé(s)", _Form.Controls.Find("Lab_Result", true)[0].Text);
 			_Form.Close();
+
+			// Search fields holding the characters that XML reserves are saved and read back.
+			Item.Data.Fields.Author = "Dupont & <Fils>";
+			Item.Data.Fields.Save();
+			Item.Data.Fields.Load();
+			Assert.Equal("Dupont & <Fils>", Item.Data.Fields.Author);
 		}
 
 		[Fact]

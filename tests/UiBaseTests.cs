@@ -77,6 +77,26 @@ namespace Tests
 			_List.SetVisibleItem(9);
 			Assert.True((bool)_Visible.Invoke(_List, new object[] { 9 }));
 			Assert.True((bool)_Visible.Invoke(_List, new object[] { 7 }));
+
+			// A press on the selected line leaves the view where it is.
+			_List.SelectedIndex = 9;
+			MouseEventArgs _Press = new MouseEventArgs(MouseButtons.Left, 1, 5, _List.Height - _List.GetTextHeight() / 2 - 2, 0);
+			typeof(DataStringListCtrl).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_List, new object[] { _Press });
+			typeof(DataStringListCtrl).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_List, new object[] { _Press });
+			Assert.Equal(9, _List.SelectedIndex);
+			Assert.True((bool)_Visible.Invoke(_List, new object[] { 9 }));
+
+			// Cleared while scrolled down and filled again, the list draws its lines with none selected.
+			_List.Clear();
+			_List.Add(1, "Un");
+			Assert.Equal(-1, _List.SelectedIndex);
+			using (System.Drawing.Bitmap _Bmp = new System.Drawing.Bitmap(_List.Width, _List.Height))
+			{
+				_List.DrawToBitmap(_Bmp, new System.Drawing.Rectangle(0, 0, _Bmp.Width, _Bmp.Height));
+				bool _Drawn = false;
+				for (int x = 0; x < _Bmp.Width; x++) for (int y = 0; y < _Bmp.Height; y++) _Drawn |= _Bmp.GetPixel(x, y) != _Bmp.GetPixel(0, 0);
+				Assert.True(_Drawn);
+			}
 		}
 	}
 }

@@ -70,8 +70,7 @@ namespace PeldeNex.Archives {
         }//}}}
 
         public static void Save() {//{{{
-            // SaveMainFormPosition and MainFormGraph are not written back, so a change to them at
-            // runtime is lost.
+            // MainFormGraph is not written back, so a change to it at runtime is lost.
             RegistryLib.Value.Write(AppLib.AppData.SoftwareRegKey + "\\Config\\Properties", "ShowAds", Config.ShowAds);
             RegistryLib.Value.Write(AppLib.AppData.SoftwareRegKey + "\\Config\\Properties", "LaunchWebSite", Config.LaunchWebSite);
 
@@ -80,6 +79,7 @@ namespace PeldeNex.Archives {
             RegistryLib.Value.Write(AppLib.AppData.SoftwareRegKey + "\\Config\\MainForm", "Maximized", Config.MainFormMaximized);
             RegistryLib.Value.Write(AppLib.AppData.SoftwareRegKey + "\\Config\\MainForm", "Height", Config.MainFormHeight);
             RegistryLib.Value.Write(AppLib.AppData.SoftwareRegKey + "\\Config\\MainForm", "Width", Config.MainFormWidth);
+            RegistryLib.Value.Write(AppLib.AppData.SoftwareRegKey + "\\Config\\MainForm", "SavePosition", Config.SaveMainFormPosition);
         }//}}}
     }
 }

@@ -598,6 +598,7 @@ namespace PeldeNex.Archives
             this.Ed_Smtp_PassWord.Location = new System.Drawing.Point(484, 35);
             this.Ed_Smtp_PassWord.Margin = new System.Windows.Forms.Padding(0);
             this.Ed_Smtp_PassWord.Name = "Ed_Smtp_PassWord";
+            this.Ed_Smtp_PassWord.PasswordChar = '*';
             this.Ed_Smtp_PassWord.Size = new System.Drawing.Size(175, 20);
             this.Ed_Smtp_PassWord.TabIndex = 3;
             // 

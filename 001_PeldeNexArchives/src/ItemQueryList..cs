@@ -141,8 +141,8 @@ namespace PeldeNex.Archives
 
 		private void ItemListCtrl_DoubleClick(object sender, EventArgs e)
 		{
-			// A double click returns the item only when the form is used for selection.
-			if (SelectMode) Btn_Ok_Click(sender, e);
+			// A double click returns the item only when the form is used for selection and a row is selected.
+			if (SelectMode && ItemListCtrl.Id != -1) Btn_Ok_Click(sender, e);
 		}
 
 		private void LoadSearchField()

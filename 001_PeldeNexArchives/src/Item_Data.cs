@@ -108,24 +108,24 @@ namespace PeldeNex.Archives
 				/// <summary>
 				/// Dates are written with ToShortDateString in the current culture, and Load reads
 				/// them back with Convert.ToDateTime. Both sides must keep the same culture.
-				/// MinValue is written out as a date too.
+				/// MinValue is written out as a date too. Text fields are escaped for XML.
 				/// </summary>
 				public static void Save()
 				{
 					String _Xml = "<Columns>\n";
-					_Xml += "<Column name='ItemCode'>" + Code + "</Column>\n";
-					_Xml += "<Column name='ItemDesignation'>" + Designation + "</Column>\n";
-					_Xml += "<Column name='ItemTitle'>" + Title + "</Column>\n";
-					_Xml += "<Column name='ItemAuthor'>" + Author + "</Column>\n";
-					_Xml += "<Column name='ItemMedium'>" + Medium + "</Column>\n";
-					_Xml += "<Column name='ItemOrigin'>" + Origin + "</Column>\n";
-					_Xml += "<Column name='ItemCondition'>" + Condition + "</Column>\n";
+					_Xml += "<Column name='ItemCode'>" + System.Security.SecurityElement.Escape(Code) + "</Column>\n";
+					_Xml += "<Column name='ItemDesignation'>" + System.Security.SecurityElement.Escape(Designation) + "</Column>\n";
+					_Xml += "<Column name='ItemTitle'>" + System.Security.SecurityElement.Escape(Title) + "</Column>\n";
+					_Xml += "<Column name='ItemAuthor'>" + System.Security.SecurityElement.Escape(Author) + "</Column>\n";
+					_Xml += "<Column name='ItemMedium'>" + System.Security.SecurityElement.Escape(Medium) + "</Column>\n";
+					_Xml += "<Column name='ItemOrigin'>" + System.Security.SecurityElement.Escape(Origin) + "</Column>\n";
+					_Xml += "<Column name='ItemCondition'>" + System.Security.SecurityElement.Escape(Condition) + "</Column>\n";
 					_Xml += "<Column name='ItemReleaseDate'>" + ReleaseDate.ToShortDateString() + "</Column>\n";
 					_Xml += "<Column name='ItemArchivingDate'>" + ArchivingDate.ToShortDateString() + "</Column>\n";
 					_Xml += "<Column name='ItemCategory'>" + CategoryId.ToString() + "</Column>\n";
 					_Xml += "<Column name='ItemLocation'>" + LocationId.ToString() + "</Column>\n";
-					_Xml += "<Column name='ItemDescription'>" + Description + "</Column>\n";
-					_Xml += "<Column name='ItemKeyword'>" + Keyword + "</Column>\n";
+					_Xml += "<Column name='ItemDescription'>" + System.Security.SecurityElement.Escape(Description) + "</Column>\n";
+					_Xml += "<Column name='ItemKeyword'>" + System.Security.SecurityElement.Escape(Keyword) + "</Column>\n";
 					_Xml += "</Columns>";
 
 					BDObject.SetStringValue(AppLib.AppData.Id_File, "Item", "SearchFields", _Xml);

@@ -571,9 +571,8 @@ namespace PeldeNex.Archives.Components
 				{
 					QueryDataSet Q_Update = new QueryDataSet();
 					Q_Update.Sql.Lines.Add("SELECT [Id],[Add_Date],[Mod_Date],[Title],[Password],[Comment],[Img],[AutoOpen],[Misc01],[Misc02],[Misc03],[Misc04],[Misc05],[Misc06],[Misc07],[Misc08],[Misc09],[Misc10],[Misc11],[Misc12] FROM USERFILE");
-					Q_Update.Open();
-					Q_Update.Close();
-					Q_Update.Dispose();
+					try { Q_Update.Open(); }
+					finally { Q_Update.Close(); Q_Update.Dispose(); }
 					
 					Query_Enter.Sql.Lines.Add("SELECT [ITEM].[Id], [ITEM].[Id_File], [ITEM].[Id_Category], [ITEM].[Id_Location], [Code], [Designation], [Title], [Medium], [Origin], [Author], [Condition], [ReleaseDate], [ArchivingDate], [Keyword], [Description], [Comment], [ITEM].[Misc01], [ITEM].[Misc02], [ITEM].[Misc03], [ITEM].[Misc04], [ITEM].[Misc05], [ITEM].[Misc06], [ITEM].[Misc07], [ITEM].[Misc08], [ITEM].[Misc09], [ITEM].[Misc10], [ITEM].[Misc11], [ITEM].[Misc12], [ITEM].[Add_Date], [ITEM].[Mod_Date]");
 					Query_Enter.Sql.Lines.Add("FROM [ITEM]"); 		

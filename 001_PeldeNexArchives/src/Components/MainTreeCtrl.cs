@@ -394,7 +394,7 @@ namespace PeldeNex.Archives.Components
                 // are left alone.
                 if (_Node != null)
                 {
-                    foreach (TreeNode Node in _Node.Nodes)
+                    foreach (TreeNode Node in new System.Collections.ArrayList(_Node.Nodes))
                     {
                         if (Node != null)
                         {
@@ -678,7 +678,7 @@ namespace PeldeNex.Archives.Components
         /// </summary>
         private void DeleteLocationInNodes(TreeNode _Nodes, List<int> _IdList)
         {
-            foreach (TreeNode Node in _Nodes.Nodes)
+            foreach (TreeNode Node in new System.Collections.ArrayList(_Nodes.Nodes))
             {
                 bool Deleted = false;
                 if (Node != null)
@@ -834,7 +834,7 @@ namespace PeldeNex.Archives.Components
         /// </summary>
         private void DeleteCategoryInNodes(TreeNode _Nodes, List<int> _IdList)
         {
-            foreach (TreeNode Node in _Nodes.Nodes)
+            foreach (TreeNode Node in new System.Collections.ArrayList(_Nodes.Nodes))
             {
                 bool Deleted = false;
                 if (Node.Tag != null)

@@ -210,10 +210,10 @@ namespace MiscCtrl
             {
                 float val = 0;
 
-                // Integer division truncates the value. For example, Height 100 with 30 items
-                // gives 3, so the cursor may not reach the bottom of the bar.
+                // The division keeps its fraction, so a list longer than the control in pixels
+                // still gets a cursor and a drag step.
                 if (this.Items.Count > 0)
-                    val = this.Height / this.Items.Count;
+                    val = (float)this.Height / this.Items.Count;
 
                 return val;
             }
@@ -285,9 +285,9 @@ namespace MiscCtrl
                     Rectangle TextBound = new Rectangle(0, top - LineSpacing / 2, this.Width - 1 - (AsVScrollbar ? 5 : 0), stringheight + LineSpacing);                    
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
                     if (i == SelectedIndex)
-                        e.Graphics.FillRectangle(new SolidBrush(SelectColor), TextBound);
+                        using (SolidBrush _Brush = new SolidBrush(SelectColor)) e.Graphics.FillRectangle(_Brush, TextBound);
                     else if (i == MouseIndex)
-                        e.Graphics.FillRectangle(new SolidBrush(Color.WhiteSmoke), TextBound);
+                        using (SolidBrush _Brush = new SolidBrush(Color.WhiteSmoke)) e.Graphics.FillRectangle(_Brush, TextBound);
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 
                     Rectangle rect = new Rectangle(0, top, this.Width - 1 - (AsVScrollbar ? 5 : 0), stringheight + 1);
@@ -308,7 +308,7 @@ namespace MiscCtrl
                 if (AsVScrollbar)
                 {
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
-                    e.Graphics.FillRectangle(new SolidBrush(ScrollBarColor), ScrollBarBound);
+                    using (SolidBrush _Brush = new SolidBrush(ScrollBarColor)) e.Graphics.FillRectangle(_Brush, ScrollBarBound);
                     // The hover cursor is drawn before the position cursor, so the position cursor
                     // stays on top where they overlap.
                     if (ScrollMouseIndex != -1)
@@ -316,7 +316,7 @@ namespace MiscCtrl
                         Rectangle rect = new Rectangle(this.ScrollBarBound.Left,
                             (int)(ScrollMouseIndex * ScrollItemPixel),
                             ScrollBarBound.Width, ScrollCursorHeight);
-                        e.Graphics.FillRectangle(new SolidBrush(ScrollBarOverCursorColor), rect);
+                        using (SolidBrush _Brush = new SolidBrush(ScrollBarOverCursorColor)) e.Graphics.FillRectangle(_Brush, rect);
                     }
 
 
@@ -327,7 +327,7 @@ namespace MiscCtrl
                             (int)(FirstIndexVisible * ScrollItemPixel),
                             ScrollBarBound.Width,
                             (int)(GetTotalyVisibleLinesCount() * ScrollItemPixel));
-                    e.Graphics.FillRectangle(new SolidBrush(ScrollBarCursorColor), rect2);
+                    using (SolidBrush _Brush = new SolidBrush(ScrollBarCursorColor)) e.Graphics.FillRectangle(_Brush, rect2);
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 }
             }
@@ -349,15 +349,19 @@ namespace MiscCtrl
         }
 
         /// <summary>
-        /// A press on an unselected line selects it. A press on the selected line, or off any line,
-        /// sets the view to ScrollMouseIndex as last computed by OnMouseMove.
+        /// A press on an unselected line selects it. A press on the scroll bar sets the view to
+        /// ScrollMouseIndex as last computed by OnMouseMove.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             if (MouseIndex != -1 && MouseIndex != SelectedIndex)
                 SelectedIndex = MouseIndex;
-            else
+            else if (ScrollMouseIndex != -1)
+            {
                 FirstIndexVisible = ScrollMouseIndex;
+                this.Invalidate();
+            }
+            base.OnMouseDown(e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -375,7 +379,7 @@ namespace MiscCtrl
                 this.Invalidate();
             }
 
-            ScrollMouseIndex = 0;
+            ScrollMouseIndex = -1;
             if (newMouseIndex == -1)
             {
                 if (AsScrolling())
@@ -799,7 +803,8 @@ namespace MiscCtrl
         public void Clear()
         {
             this.Items.Clear();
-            this.Invalidate();
+            FirstIndexVisible = 0;
+            SelectedIndex = -1;
         }
 
         public void Delete(int _Id)
