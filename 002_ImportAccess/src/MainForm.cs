@@ -109,7 +109,7 @@ namespace ImportAccess
 				Action_Clear();
 				DataBaseAnalysis();
 			}catch (Exception err) {
-				MessageBox.Show("Analyse de la base de données impossible !!"+err.Message.ToString(), "ERREUR !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Analyse de la base de données impossible !!"+err.Message, "ERREUR !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
