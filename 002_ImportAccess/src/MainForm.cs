@@ -680,10 +680,10 @@ namespace ImportAccess
 
 
      				// Créer un nouveau document vide afin d'obtenir son ID.
-					int AccessIdDoc = DataBaseLib.DB.Tools.AddNewEmptyRecord("ITEM");
+					int SqliteIdDoc = DataBaseLib.DB.Tools.AddNewEmptyRecord("ITEM");
 					// Overwriting the first SQL line points qd2 at that single new row, so the
 					// SetField calls below update it instead of inserting another row.
-					qd2.Sql.Lines[0]="SELECT * FROM [ITEM] WHERE [ITEM].[Id]="+AccessIdDoc.ToString();
+					qd2.Sql.Lines[0]="SELECT * FROM [ITEM] WHERE [ITEM].[Id]="+SqliteIdDoc.ToString();
 					qd2.Refresh();
 
 					qd2.SetField("Id_File", SqliteIdFile);
@@ -732,7 +732,7 @@ namespace ImportAccess
 					// => Enregistrement de la correspondance d'ancien Id vers le nouvel Id
 					//
 					int OldId = Convert.ToInt32(qd1.GetField("Id"));
-					int NewId = AccessIdDoc;
+					int NewId = SqliteIdDoc;
 					// The entry is keyed by the old Id as text, for example GetValue("57") returns
 					// "312".
 					ItemIdList.Lines.Add(OldId.ToString()+"="+NewId.ToString());
