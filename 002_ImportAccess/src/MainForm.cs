@@ -732,10 +732,9 @@ namespace ImportAccess
 					// => Enregistrement de la correspondance d'ancien Id vers le nouvel Id
 					//
 					int OldId = Convert.ToInt32(qd1.GetField("Id"));
-					int NewId = SqliteIdDoc;
 					// The entry is keyed by the old Id as text, for example GetValue("57") returns
 					// "312".
-					ItemIdList.Lines.Add(OldId.ToString()+"="+NewId.ToString());
+					ItemIdList.Lines.Add(OldId.ToString()+"="+SqliteIdDoc.ToString());
 
                     Lab_ProgressBar_Data.Text = "Documents ("+ProgressBar_Data.Value+"/"+ProgressBar_Data.Maximum+")";
 					qd1.Next();
