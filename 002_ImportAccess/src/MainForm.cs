@@ -150,7 +150,7 @@ namespace ImportAccess
 				DataBaseLib.OLEDB.Connection.SetDBString("Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+Ed_SourcePath.Text+"\\Access\\"+OldVersionDataBaseFileName);
 				DataBaseLib.OLEDB.Connection.DBOpen();
 
-				bool Show=false;
+				bool TablesFound=false;
 				// Each required table is tried in three casings, so the test passes whichever
 				// casing the source database uses. OBJECT_VAL_STR is checked in upper case only.
 				if ((  DataBaseLib.OLEDB.Tools.TableExistInDataBase("DOCUMENT")
@@ -174,9 +174,9 @@ namespace ImportAccess
 						 || DataBaseLib.OLEDB.Tools.TableExistInDataBase("tree"))
 					&& DataBaseLib.OLEDB.Tools.TableExistInDataBase("OBJECT_VAL_STR")
 				)
-					Show=true;
+					TablesFound=true;
 
-				if (!Show)
+				if (!TablesFound)
 				{ //la base de données ne correspond pas à une base de données de la version Archives Perso v2.84
 				  //cas 2, le fichier existe mais ce n'est pas la base de données de Archives Perso v2.84.
 					SourceStatus= false;
