@@ -1175,7 +1175,7 @@ namespace ImportAccess
 				if (qd2.IsEmpty())	qd2.Insert(); //=> code résolvant un bug de la version 3.89 d'ArchivesPerso
 
 				//Retourne à la valeur par défaut des libellés des champs divers
-				for (int j=1;!(j>12);j++)
+				for (int j=1;j<=12;j++)
 				{
 					// All twelve labels are first reset to "Divers1" through "Divers12", for
 					// example j=3 sets Item_Misc03 to "Divers3".
@@ -1184,7 +1184,7 @@ namespace ImportAccess
 
 				qd2.SetField("Id_File",			SqliteIdFile);
 
-				for (int j=1;!(j>12);j++)
+				for (int j=1;j<=12;j++)
 				{
 					// Only non-empty source labels replace the defaults, so an empty old label
 					// keeps its "DiversN" value.
