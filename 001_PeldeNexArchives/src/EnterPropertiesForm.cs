@@ -107,7 +107,7 @@ namespace PeldeNex.Archives
             Ed_ItemPrefix.Text = DataBaseLib.BDObject.GetStringValue(AppLib.AppData.Id_File, "Item", "Prefix", "DOC");
             // NumericUpDown throws ArgumentOutOfRangeException if the stored counter lies outside
             // the designer range of 1 to 9999, so a bad stored value stops Load here.
-            Ed_ItemCounter.Value = (decimal)DataBaseLib.BDObject.GetIntValue(AppLib.AppData.Id_File, "Item", "Counter", 1);
+            Ed_ItemCounter.Value = DataBaseLib.BDObject.GetIntValue(AppLib.AppData.Id_File, "Item", "Counter", 1);
 
             // Set
             if (DataBaseLib.BDObject.GetStringValue(AppLib.AppData.Id_File, "Item", "TreeOrder", "[Code], [Title], [ReleaseDate]").IndexOf("[Code]") == 0)
@@ -127,7 +127,7 @@ namespace PeldeNex.Archives
             Cb_Smtp_Host.Text = DataBaseLib.BDObject.GetStringValue(AppLib.AppData.Id_File, "SMTP", "Host", "");
             // The same rule applies to the port: the control accepts 0 to 99999999, and the
             // default is 25.
-            Ed_Smtp_Port.Value = (decimal)DataBaseLib.BDObject.GetIntValue(AppLib.AppData.Id_File, "SMTP", "Port", 25);
+            Ed_Smtp_Port.Value = DataBaseLib.BDObject.GetIntValue(AppLib.AppData.Id_File, "SMTP", "Port", 25);
             Ed_Smtp_UserName.Text = DataBaseLib.BDObject.GetStringValue(AppLib.AppData.Id_File, "SMTP", "UserName", "");
             Ed_Smtp_PassWord.Text = DataBaseLib.BDObject.GetStringValue(AppLib.AppData.Id_File, "SMTP", "PassWord", "");
             // SSL defaults to off when no value has been stored.

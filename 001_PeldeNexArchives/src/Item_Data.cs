@@ -590,30 +590,28 @@ namespace PeldeNex.Archives
 								break;
 							}
 
-							int _OrigineItemId = _ItemId;
-
 							// The copy gets the current time as its creation and change dates, not
 							// those of the source.
-							int _ItemCopyId = DB.Tools.DuplicateRecord("ITEM", _OrigineItemId);
+							int _ItemCopyId = DB.Tools.DuplicateRecord("ITEM", _ItemId);
 							DB.Direct.SetField("ITEM", "Add_date", _ItemCopyId, DateTime.Now);
 							DB.Direct.SetField("ITEM", "Mod_date", _ItemCopyId, DateTime.Now);
 
 							// Documents Pdf
 							if (Convert.ToBoolean(XmlLib.DataModel.GetData("Items", "Item", _XmlItemModel, "Pdf", "Checked")))
 							{
-								MiscCtrl.Ged_Pdf.Copy(_OrigineItemId, _ItemCopyId, Item.Tag());
+								MiscCtrl.Ged_Pdf.Copy(_ItemId, _ItemCopyId, Item.Tag());
 							}
 
 							// Documents Images
 							if (Convert.ToBoolean(XmlLib.DataModel.GetData("Items", "Item", _XmlItemModel, "Image", "Checked")))
 							{
-								MiscCtrl.Ged_Images.Copy(_OrigineItemId, _ItemCopyId, Item.Tag());
+								MiscCtrl.Ged_Images.Copy(_ItemId, _ItemCopyId, Item.Tag());
 							}
 
 							// Documents Files
 							if (Convert.ToBoolean(XmlLib.DataModel.GetData("Items", "Item", _XmlItemModel, "File", "Checked")))
 							{
-								MiscCtrl.Ged_Files.Copy(_OrigineItemId, _ItemCopyId, Item.Tag());
+								MiscCtrl.Ged_Files.Copy(_ItemId, _ItemCopyId, Item.Tag());
 							}
 
 							// Copie du journal des evenements
@@ -622,7 +620,7 @@ namespace PeldeNex.Archives
 								// Each journal entry of the source is duplicated and its Id_Ref
 								// pointed at the copy. The do/while runs only when the query is
 								// not empty.
-								DB.QueryDataSet _QueryDataSet = new DB.QueryDataSet("SELECT Id FROM EVENTJOURNAL WHERE Id_Ref=" + _OrigineItemId.ToString());
+								DB.QueryDataSet _QueryDataSet = new DB.QueryDataSet("SELECT Id FROM EVENTJOURNAL WHERE Id_Ref=" + _ItemId.ToString());
 								_QueryDataSet.Open();
 								if (!_QueryDataSet.IsEmpty())
 								{

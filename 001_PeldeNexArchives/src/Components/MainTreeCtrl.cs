@@ -273,11 +273,10 @@ namespace PeldeNex.Archives.Components
         /// </summary>
         private void AddItemNode(TreeNode _Node, int _ItemId, string _Code, string _Designation, string _ReleaseDate)
         {
-            string Text = "";
             string Tag = "item";
             int ImgIndx = ImgList_Icon.Images.IndexOfKey(Tag);
 
-            Text = Item.Desc.Tree.ToString(_Code, _Designation, _ReleaseDate);
+            string Text = Item.Desc.Tree.ToString(_Code, _Designation, _ReleaseDate);
 
             AddNode(_Node.Nodes, _ItemId.ToString(), Text, Tag, ImgIndx);
         }
@@ -416,7 +415,6 @@ namespace PeldeNex.Archives.Components
         {
             string TagType = string.Empty;
             TreeNodeType NodeType = TreeNodeType.None;
-            DateTime CalculTime = DateTime.Now;
             if (aNode != null)
             {
                 // aUpdate is false when the caller already wraps the work in
@@ -457,7 +455,6 @@ namespace PeldeNex.Archives.Components
 
                 if (aUpdate) TreeView.EndUpdate();
             }
-            TimeSpan End = DateTime.Now - CalculTime;
         }
 
         /// <summary>
@@ -466,7 +463,6 @@ namespace PeldeNex.Archives.Components
         /// </summary>
         private void UpdateItemsInNode(TreeNode aNode)
         {
-            DateTime CalculTime = DateTime.Now;
             if (aNode != null)
             {
                 foreach (TreeNode Node in aNode.Nodes)
@@ -476,7 +472,6 @@ namespace PeldeNex.Archives.Components
                         UpdateItemsInNode(Node);
                 }
             }
-            TimeSpan End = DateTime.Now - CalculTime;
         }
 
         /// <summary>
@@ -487,7 +482,6 @@ namespace PeldeNex.Archives.Components
         {
             listBox1.Items.Clear();
 
-            DateTime CalculTime = DateTime.Now;
             TreeView.BeginUpdate();
             for (int i = 0; i <= TreeView.Nodes.Count - 1; i += 1)
             {
@@ -496,7 +490,6 @@ namespace PeldeNex.Archives.Components
                     UpdateItemsInNode(TreeView.Nodes[i]);
             }
             TreeView.EndUpdate();
-            TimeSpan End = DateTime.Now - CalculTime;
         }
 
         /// <summary>
@@ -607,15 +600,12 @@ namespace PeldeNex.Archives.Components
         {
             TreeView.BeginUpdate();
 
-            DateTime CalculTime = DateTime.Now;
-
             for (int i = 0; i <= TreeView.Nodes.Count - 1; i += 1)
             {
                 DeleteItemInNodes(TreeView.Nodes[i], _ItemId);
             }
 
             TreeView.EndUpdate();
-            TimeSpan End = DateTime.Now - CalculTime;
         }
 
         // ============================================================================================================
@@ -956,8 +946,6 @@ namespace PeldeNex.Archives.Components
         {
             Enabled = false;
 
-            DateTime CalculTime = DateTime.Now;
-
             // -------------- Ajout des images à la liste d'images -------------          
 
             TreeView.BeginUpdate();
@@ -1015,8 +1003,6 @@ namespace PeldeNex.Archives.Components
             AddNode(TreeView.Nodes, "-1", "Tous", "all", ImgList_Icon.Images.IndexOfKey("all"));
 
             TreeView.EndUpdate();
-
-            TimeSpan End = DateTime.Now - CalculTime;
 
             ControlsState();
             Enabled = EnabledCtrl;
