@@ -6,7 +6,6 @@ using Ctrls.Properties;
 using DataBaseLib;
 using MiscCtrl;
 using Tools = DataBaseLib.DB.Tools;
-using Direct = DataBaseLib.DB.Direct;
 using QueryDataSet = DataBaseLib.DB.QueryDataSet;
 using Connection = DataBaseLib.DB.Connection;
 using Command = DataBaseLib.DB.Command;
@@ -58,8 +57,6 @@ namespace PeldeNex.Archives.Components
 
         private bool IsAdd = false;
 		private bool IsMod = false;
-
-        private string ImgFileName = string.Empty;
 
 		// Tables
 		private QueryDataSet Query_Enter = new QueryDataSet();		
