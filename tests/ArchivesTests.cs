@@ -87,7 +87,7 @@ namespace Tests
 
 			Assert.Equal("A12 - Lamp(1999)", Item.Desc.Tree.ToString("A12", "Lamp", "1999"));
 			Assert.Equal("Désignation inconnue", Item.Desc.Tree.ToString("", "", ""));
-			Assert.Equal("A12 - Lamp (X)", Item.GetDesignation_("A12", "Lamp", "X", ""));
+			Assert.Equal("A12 - Lamp (X)", Item.GetDesignation("A12", "Lamp", "X", ""));
 			Assert.Equal("Lamp", Item.GetDesignation(NewItem("", "Lamp", -1)));
 			Assert.Equal(" as Total", Sql.Alias.ToString(true, "Total", ""));
 			Assert.Equal("", Sql.Alias.ToString(false, "Total", " as X"));

@@ -228,8 +228,7 @@ namespace PeldeNex.Archives
 		/// </summary>
 		public static string GetDesignation(int aId)
 		{
-			string _Str = "";
-			_Str = DataBaseLib.DB.Direct.GetField("ITEM", "Code", aId).ToString();
+			string _Str = DataBaseLib.DB.Direct.GetField("ITEM", "Code", aId).ToString();
 			if (_Str != string.Empty) _Str += " - ";
 			_Str += DataBaseLib.DB.Direct.GetField("ITEM", "Title", aId).ToString();
 
@@ -240,7 +239,7 @@ namespace PeldeNex.Archives
 		/// ("A12", "Lamp", "X", "Y") gives "A12 - Lamp (X - Y)". With only a brand it gives "A12 -
 		/// Lamp (X)". An empty title is shown as "Désignation inconnue".
 		/// </summary>
-		public static string GetDesignation_(string aCode, string aTitle, string aBrand, string aModel)
+		public static string GetDesignation(string aCode, string aTitle, string aBrand, string aModel)
 		{
 			string _Str = aCode;
 			if (_Str != string.Empty) _Str += " - ";

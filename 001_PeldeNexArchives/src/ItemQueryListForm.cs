@@ -195,7 +195,7 @@ namespace PeldeNex.Archives
 			Item.Data.Fields.Save();
 		}
 
-		private String FielSearchSqlExpression()
+		private String FieldSearchSqlExpression()
 		{
 			String Result = "";
 
@@ -253,7 +253,7 @@ namespace PeldeNex.Archives
 
 		private void Search()
 		{
-			ItemListCtrl.SqlExpression = FielSearchSqlExpression();
+			ItemListCtrl.SqlExpression = FieldSearchSqlExpression();
 			ItemListCtrl.KeyWordFieldsList = Item.Data.Keyword.Fields.Load();
 			// The keyword box is multi-line and keywords are space-separated, so "a\r\nb" becomes
 			// "a b".
