@@ -1,7 +1,7 @@
 // STAND-IN for the old version's Access (Jet OLE DB) data layer DataBaseLib.OLEDB: no Jet engine exists here.
 // It opens the connection string's "Data Source" file as an SQLite database holding the old version's tables
 // (PROFILES, TREE, DOCUMENT, DOCUMENTIMG, DOCUMENTFILE, EVENT, COMBOITEMS, CUSTOMLAB, OBJECT_VAL_STR).
-// Only the members that 002_ImportAccess calls.
+// Only the members that ImportAccess calls.
 using System;
 using System.Data;
 using System.Data.Common;

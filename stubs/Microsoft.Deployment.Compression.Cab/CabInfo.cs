@@ -1,5 +1,5 @@
 // STAND-IN for Microsoft.Deployment.Compression.Cab.CabInfo (Windows-only, not served here): it hands the
-// cabinet on to Debian's cabextract. Only the members that 002_ImportAccess calls.
+// cabinet on to Debian's cabextract. Only the members that ImportAccess calls.
 using System;
 using System.Diagnostics;
 
