@@ -147,55 +147,32 @@ namespace PeldeNex.Archives
 
 				public partial class Fields
 				{
-					public static string[] Default = new string[]{ "ItemCode",
-
-"ItemDesignation",
-
-"ItemTitle",
-
-"ItemAuthor",
-
-"ItemMedium",
-
-"ItemOrigin",
-
-"ItemCondition",
-
-"ItemReleaseDate",
-
-"ItemArchivingDate",
-
-"ItemCategory",
-
-"ItemLocation",
-
-"ItemDescription",
-
-"ItemKeyword",
-
-"ItemMisc01",
-
-"ItemMisc02",
-
-"ItemMisc03",
-
-"ItemMisc04",
-
-"ItemMisc05",
-
-"ItemMisc06",
-
-"ItemMisc07",
-
-"ItemMisc08",
-
-"ItemMisc09",
-
-"ItemMisc10",
-
-"ItemMisc11",
-
-"ItemMisc12"};
+					public static string[] Default = new string[] {
+						"ItemCode",
+						"ItemDesignation",
+						"ItemTitle",
+						"ItemAuthor",
+						"ItemMedium",
+						"ItemOrigin",
+						"ItemCondition",
+						"ItemReleaseDate",
+						"ItemArchivingDate",
+						"ItemCategory",
+						"ItemLocation",
+						"ItemDescription",
+						"ItemKeyword",
+						"ItemMisc01",
+						"ItemMisc02",
+						"ItemMisc03",
+						"ItemMisc04",
+						"ItemMisc05",
+						"ItemMisc06",
+						"ItemMisc07",
+						"ItemMisc08",
+						"ItemMisc09",
+						"ItemMisc10",
+						"ItemMisc11",
+						"ItemMisc12"};
 
 					/// <summary>
 					/// When nothing has been saved yet, the default is built from the Default list
@@ -230,14 +207,10 @@ namespace PeldeNex.Archives
 
 			public partial class Sort
 			{
-				public static string[,] Default = new string[,]{
-
-{ "ItemCode", "ASC" },
-
-{ "ItemDesignation", "ASC" },
-
-{ "ItemTitle", "ASC" }};
-
+				public static string[,] Default = new string[,] {
+					{ "ItemCode", "ASC" },
+					{ "ItemDesignation", "ASC" },
+					{ "ItemTitle", "ASC" }};
 
 				/// <summary>
 				/// When nothing has been saved yet, the order is code, then designation, then
@@ -256,31 +229,20 @@ namespace PeldeNex.Archives
 
 			public partial class Export
 			{
-				public static string[] Default = new string[]{"ItemCode",
-
-"ItemDesignation",
-
-"ItemTitle",
-
-"ItemAuthor",
-
-"ItemMedium",
-
-"ItemOrigin",
-
-"ItemCondition",
-
-"ItemReleaseDate",
-
-"ItemArchivingDate",
-
-"ItemCategory",
-
-"ItemLocation",
-
-"ItemDescription",
-
-"ItemKeyword"};
+				public static string[] Default = new string[] {
+					"ItemCode",
+					"ItemDesignation",
+					"ItemTitle",
+					"ItemAuthor",
+					"ItemMedium",
+					"ItemOrigin",
+					"ItemCondition",
+					"ItemReleaseDate",
+					"ItemArchivingDate",
+					"ItemCategory",
+					"ItemLocation",
+					"ItemDescription",
+					"ItemKeyword"};
 			}
 
 			public partial class Import
